@@ -1,0 +1,93 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using System.Collections;
+
+[Serializable]
+public class ajustes : MonoBehaviour
+{
+	public GameObject Go_Boton_sfx = null;
+	
+	public GameObject Go_Boton_music = null;
+	
+	public GameObject Go_TEXT_sfx = null;
+	
+	public GameObject Go_TEXT_music = null;
+	
+	[NonSerialized]
+	public static GameObject Go_IDIOM_TEMP = null;
+	
+	public GameObject Go_IDIOM = null;
+	
+	[NonSerialized]
+	public static bool sound = new bool();
+	
+	[NonSerialized]
+	public static bool sfx = new bool();
+	
+	[NonSerialized]
+	public static bool idiom = new bool();
+	
+	public virtual IEnumerator Start()
+	{
+		yield return new WaitForSeconds(2);
+		this.changebutton();
+	}
+	
+	public virtual void changebutton()
+	{
+		if (PlayerPrefs.GetInt("Sonido") == 1)
+		{
+			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(24), " [ON]");
+		}
+		else
+		{
+			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(24), " [OFF]");
+		}
+		if (PlayerPrefs.GetInt("SFX") == 1)
+		{
+			((TextMesh)Go_TEXT_sfx.GetComponent(typeof(TextMesh))).text = "SFX [ON]";
+		}
+		else
+		{
+			((TextMesh)Go_TEXT_sfx.GetComponent(typeof(TextMesh))).text = "SFX [OFF]";
+		}
+	}
+	
+	public virtual void Update()
+	{
+		bool c;
+		c = true;
+		if (ajustes.sound == c)
+		{
+			if (PlayerPrefs.GetInt("Sonido") == 1)
+			{
+				PlayerPrefs.SetInt("Sonido", 0);
+			}
+			else
+			{
+				PlayerPrefs.SetInt("Sonido", 1);
+			}
+			this.changebutton();
+			ajustes.sound = false;
+		}
+		if (ajustes.sfx == c)
+		{
+			if (PlayerPrefs.GetInt("SFX") == 1)
+			{
+				PlayerPrefs.SetInt("SFX", 0);
+			}
+			else
+			{
+				PlayerPrefs.SetInt("SFX", 1);
+			}
+			this.changebutton();
+			ajustes.sfx = false;
+		}
+		if (ajustes.idiom == c)
+		{
+			ajustes.Go_IDIOM_TEMP = ((GameObject)(UnityEngine.Object.Instantiate(Go_IDIOM, new Vector3(7, 0, 0), Quaternion.Euler(0f, 0f, 0f))));
+			ajustes.idiom = false;
+		}
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class bussine_new : MonoBehaviour
+{
+	public bool nuevo = false;
+	
+	public Sprite ico = null;
+	
+	public Sprite ico_new = null;
+	
+	public int id = 0;
+	
+	public virtual void Start()
+	{
+		
+	}
+	
+	public virtual void Update()
+	{
+		bool c;
+		c = true;
+		if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) != 3)
+		{
+			if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) == 1)
+			{
+				if (varS.NIVEL_PRIMARY >= this.id * 4)
+				{
+					this.nuevo = true;
+				}
+				else
+				{
+					this.nuevo = false;
+				}
+			}
+			if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) == 2)
+			{
+				if (varS.NIVEL_PRIMARY >= this.id * 4 + 36)
+				{
+					this.nuevo = true;
+				}
+				else
+				{
+					this.nuevo = false;
+				}
+			}
+		}
+		else
+		{
+			this.nuevo = false;
+		}
+		if (this.nuevo == c)
+		{
+			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.ico_new;
+		}
+		else
+		{
+			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.ico;
+		}
+	}
+}

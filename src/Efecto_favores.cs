@@ -1,0 +1,36 @@
+[System.Serializable] public class Efecto_favores : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.GameObject destino;
+    public float count;
+    public UnityEngine.Vector3 miposs;
+    public float random;
+    public float random2;
+    public float random3;
+    public Efecto_favores() {
+    }
+    public virtual new void Start(){
+        miposs = this.transform.position;
+        random = UnityEngine.Random.Range(-0.07F, 0.07F);
+        random2 = UnityEngine.Random.Range(0.10F, 0.9F);
+        random3 = UnityEngine.Random.Range(-0.06F, 0.06F);
+    }
+    public virtual new void Update(){
+        count += 0.005F;
+        this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(1.40F, 1.40F, 1), (count / 5));
+        if (count == random2) random *= -1;
+        if (!(count >= 0.2F)) {
+            float temp0 = UnityEngine.Mathf.Lerp(this.transform.position.x - 0.10F, this.transform.position.x + 0.10F, (UnityEngine.Mathf.PingPong((UnityEngine.Time.time * (random3 * 10)), 0.2F) / 0.2F));
+            UnityEngine.Vector3 temp1 = this.transform.position;
+            float temp3;
+            float temp2_0 = temp1.x = temp3 = temp0;
+            UnityEngine.Vector3 temp5;
+            this.transform.position = temp5 = temp1;
+        }
+        this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), new UnityEngine.Vector3(destino.transform.position.x, destino.transform.position.y, miposs.z), (count / 2));
+        if (count > 0.4F) {
+            input_adapter.favores(1);
+            sound.sonido(3);
+            UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        }
+    }
+}

@@ -1,0 +1,115 @@
+[System.Serializable] public class Efecto_sobre : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.Animator animator;
+    public UnityEngine.GameObject Concurso;
+    public UnityEngine.GameObject Marca;
+    public UnityEngine.GameObject Visita;
+    [System.NonSerialized] public static bool abrir;
+    public bool evento_b;
+    [System.NonSerialized] public static bool evento_activo;
+    public float count;
+    public float count2;
+    public float count3;
+    public float count4;
+    [System.NonSerialized] public static int lanzarevento;
+    public UnityEngine.Vector3 miposs;
+    private int nivel;
+    public SpriteCollection sprites;
+    public bool sonado;
+    public Efecto_sobre() {
+        nivel = 1;
+    }
+    static Efecto_sobre() {
+    }
+    public virtual new void Start(){
+        nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_07");
+        miposs = this.transform.position;
+        sprites = (SpriteCollection)new SpriteCollection("graficos");
+        if (nivel == 2) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("s_01_10");
+        if (nivel == 3) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("s_01_11");
+    }
+    public virtual System.Collections.IEnumerator aletear(){
+        if (!sonado) {
+            sonado = true;
+            sound.sonido(13);
+            yield return new UnityEngine.WaitForSeconds(1);
+            sonado = false;
+        }
+    }
+    public virtual new void Update(){
+        if (varS.WINNER != 0) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        if (!evento_b) {
+            if (abrir) abrir_sobre();
+            else {
+                StartCoroutine_Auto(aletear());
+                if (!(count2 >= 1)) {
+                    count2 += 0.035F;
+                    this.transform.position = UnityEngine.Vector3.Lerp(miposs, new UnityEngine.Vector3(miposs.x - 1.50F, miposs.y, miposs.z), count2);
+                }
+                else {
+                    float y = this.transform.position.y + UnityEngine.Mathf.Lerp(-0.02F, 0.02F, (UnityEngine.Mathf.PingPong(UnityEngine.Time.time, 1) / 1));
+                    UnityEngine.Vector3 temp0 = this.transform.position;
+                    float temp2;
+                    float temp1_0 = temp0.y = y;
+                    UnityEngine.Vector3 temp4;
+                    this.transform.position = temp4 = temp0;
+                    count += 1;
+                    float x;
+                    UnityEngine.Vector3 temp6;
+                    if (count % 300 == 0) {
+                        temp2 = this.transform.localScale.x * -1;
+                        UnityEngine.Vector3 temp3 = this.transform.localScale;
+                        temp3.x = x = temp2;
+                        this.transform.localScale = temp6 = temp3;
+                    }
+                    float temp7 = UnityEngine.Mathf.Lerp(2.5F, -2.5F, (UnityEngine.Mathf.PingPong((count / 300), 1)));
+                    UnityEngine.Vector3 temp8 = this.transform.position;
+                    float temp10;
+                    temp8.x = temp10 = temp7;
+                    UnityEngine.Vector3 temp12;
+                    this.transform.position = temp12 = temp8;
+                }
+            }
+        }
+        else lanzandoevento(lanzarevento);
+    }
+    public virtual void  lanzandoevento(int n){
+        if (!(count4 >= 1)) {
+            if (count4 == 0) {
+                input_adapter.array_id = lanzarevento;
+                UnityEngine.Object.Instantiate((UnityEngine.Object)Concurso, new UnityEngine.Vector3(0, -1f, -2.5F), UnityEngine.Quaternion.Euler(0, 0, 0));
+            }
+            count4 += 0.035F;
+            this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(0f, 0f, 0f), new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y - 5, this.transform.position.z), count4);
+        }
+        else UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    }
+    public virtual void  abrir_sobre(){
+        animator.SetBool("abrir", true);
+        count3 += 0.015F;
+        this.transform.position = UnityEngine.Vector3.Lerp(this.transform.position, new UnityEngine.Vector3(0f, 0f, 0f), count3);
+        this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(16, 16, 4), count3);
+        if (count3 > 1 && abrir) {
+            abrir = false;
+            evento();
+        }
+    }
+    public virtual void  evento(){
+        lanzarevento = 0;
+        evento_b = true;
+        if (evento_activo) {
+            if (UnityEngine.Random.Range(1,50) % 3 == 0) lanzarevento = 3;
+            else estallarymonedas((float)UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
+        }
+        else {
+            if (UnityEngine.Random.Range(1,99) % 2 == 0) lanzarevento = UnityEngine.Random.Range(1,5);
+            else estallarymonedas((float)UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
+        }
+    }
+    public virtual void  estallarymonedas(float multi){
+        UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("estallarymonedas ",(object)multi));
+        evento_sobre.abrir_sobre = true;
+        Particulas.Emitir((int) multi, (float)(varS.VALORMEDIO*multi));
+        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class SpriteCollection
+{
+	public Sprite[] sprites;
+	public string[] names;
+	public SpriteCollection(string spritesheet)
+	{
+		sprites = Resources.LoadAll<Sprite>(spritesheet);
+		names = new string[sprites.Length];
+		for (int i = 0; i < names.Length; i++)
+			names[i] = sprites[i].name;
+	}
+	public virtual Sprite GetSprite(string name)
+	{
+		return sprites[Array.IndexOf(names, name)];
+	}
+}

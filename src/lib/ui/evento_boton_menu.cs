@@ -1,0 +1,41 @@
+using UnityEngine;
+
+[System.Serializable]
+public class evento_boton_menu : MonoBehaviour {
+	public bool banner1;
+	public bool vueltamenu;
+	public Mio_admob admob;
+	public void Start()
+	{
+	}
+	public void Update()
+	{
+		bool activo = true;
+		if (input_adapter.mostrar_menu) {
+			if (!vueltamenu) {
+				vueltamenu = activo;
+			}
+		}		else {
+			if (!Mio_admob.banner && vueltamenu == activo) {
+				vueltamenu = false;
+			}
+			if (Mio_admob.banner) {
+				if (!banner1) {
+					float altura = 0.9f;
+					Vector3 posicion = transform.position;
+					posicion.y = altura;
+					transform.position = posicion;
+					banner1 = activo;
+				}
+			}			else {
+				if (banner1 == activo) {
+					int altura = 0;
+					Vector3 posicion = transform.position;
+					posicion.y = altura;
+					transform.position = posicion;
+					banner1 = false;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class evento_sobre : MonoBehaviour {
+	public GameObject Concurso;
+	[System.NonSerialized]
+	public static bool abrir_sobre = true;
+	public bool sobre_in;
+	public void Start()
+	{
+		abrir_sobre = true;
+	}
+	public void Update()
+	{
+		bool activo = true;
+		if (abrir_sobre) {
+			StartCoroutine_Auto(detonar_sobre());
+		}
+		if (sobre_in == activo) {
+			UnityEngine.Object.Instantiate(Concurso, new Vector3(4, 2, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
+			sobre_in = false;
+		}
+	}
+	public System.Collections.IEnumerator detonar_sobre()
+	{
+		abrir_sobre = false;
+		yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(10, 15));
+		sobre_in = true;
+	}
+}
