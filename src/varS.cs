@@ -15,7 +15,7 @@ public class varS : MonoBehaviour
 	public static int BONUS;
 
 	[NonSerialized]
-	public static double M_BONUS;
+	public static float M_BONUS;
 
 	[NonSerialized]
 	public static double VALOR_ACT;
@@ -36,7 +36,7 @@ public class varS : MonoBehaviour
 	public static string TX_TIMER;
 
 	[NonSerialized]
-	public static double VALORMEDIO;
+	public static float VALORMEDIO;
 
 	[NonSerialized]
 	public static string TX_SCORE;
