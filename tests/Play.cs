@@ -1,5 +1,6 @@
 // Test helper: a fresh run of the game in this process, as a new start of the program would be.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +27,7 @@ public static class Play
 					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 				if (type.TypeInitializer != null) Rerun(type.TypeInitializer);
 			}
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		log = new StringWriter();
 		Console.SetError(log);
 		UnityEngine.Random.seed = seed;
