@@ -112,7 +112,6 @@ public class Mejoras_invest : MonoBehaviour
 		this.NIVEL = PlayerPrefs.GetInt(RuntimeServices.op_Addition("NIVEL_INVEST_", this.id));
 		this.COSTE = BD.I_Coste(this.id, this.NIVEL);
 		this.VALOR = BD.I_Valor(this.id);
-		input_adapter.valor_pass += this.VALOR * this.NIVEL * varS.M_BONUS;
 		this.cargarvalores();
 	}
 
