@@ -187,5 +187,6 @@ public class Mejoras_edit : MonoBehaviour
 		GO_imagen[0].GetComponent<SpriteRenderer>().sprite=null;
 		GO_imagen[1].GetComponent<SpriteRenderer>().sprite=null;
 		GO_imagen[2].GetComponent<SpriteRenderer>().sprite=null;
+		botonear(id);
 	}
 }
