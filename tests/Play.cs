@@ -51,6 +51,21 @@ public static class Play
 		Do("tap BANDERA_EN", "wait 1");
 	}
 
+	/// <summary>A save made by a first start, changed by the test, then a new start on it; the menu's advice is already seen.</summary>
+	public static void Resume(params (string key, object value)[] values)
+	{
+		var prefs = TempPrefs();
+		English(prefs);
+		PlayerPrefs.SetInt("CONSEJO", 1);
+		foreach (var (key, value) in values)
+			if (value is float f) PlayerPrefs.SetFloat(key, f); else PlayerPrefs.SetInt(key, (int)value);
+		Do("quit");
+		Engine.SavePrefs();
+		Start("Loading", prefs);
+		File.Delete(prefs);
+		Do("wait 0.5");
+	}
+
 	public static string Do(params string[] commands)
 	{
 		return string.Concat(commands.Select(Game.Command));
