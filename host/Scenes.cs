@@ -211,6 +211,24 @@ static class Scenes
 
 	static void Dialogs(GameObject hud, GameObject contador_gemas, GameObject moneda, GameObject favores)
 	{
+		GameObject c;
+		var logros = Add<evento_logros>(Obj("evento_logros"));
+		logros.Go_TEXT = Text("reto", hud, 0.3f, 4);
+		logros.Go_icono = Picture("icono_reto", hud, -0.6f, 4);
+		logros.AllSprite = Arts("reto_firmar", "reto_invertir", "reto_sobres", "reto_boli", "reto_ruleta");
+		var bienvenida = Dialog("aviso_bienvenida", out c);
+		for (int i = 27; i <= 33; i++) Label(c, i, 0, 3 - (i - 27) * 0.5f);
+		Challenge(c, logros.AllSprite);
+		var rebuena = Dialog("aviso_rebienvenida", out c);
+		for (int i = 44; i <= 47; i++) Label(c, i, 0, 3 - (i - 44) * 0.5f);
+		Add<veracabar>(Text("acaba", c, 0, 0.8f));
+		Challenge(c, logros.AllSprite);
+		var logro = Dialog("aviso_logro", out c);
+		Label(c, 78, 0, 2.5f); Label(c, 77, 0, 2);
+		Challenge(c, logros.AllSprite);
+		logros.Go_evento_Bienvenida = Prefab(bienvenida);
+		logros.Go_evento_REBUENA = Prefab(rebuena);
+		logros.Go_evento_Logro = Prefab(logro);
 		var input = Add<input_adapter>(Obj("input_adapter"));
 		input.pos_in = Obj("pos_in", null, 0, -1, -6);
 		input.GO_favores = favores;
@@ -230,7 +248,6 @@ static class Scenes
 		Add<evento_boton_menu>(boton_menu).admob = input.admob;
 		Button("Button_menu", boton_menu, 0, -4.4f);
 
-		GameObject c;
 		var salir = Dialog("aviso_salir", out c);
 		Label(c, 86, 0, 1); Button("aviso3_ok", c, -1, -1); Button("aviso3_no", c, 1, -1);
 		var final = Dialog("aviso_evento_final", out c);
@@ -254,23 +271,6 @@ static class Scenes
 		Label(c, 21, 0, 1); Button("boton_C_ok", c, -1, -1.5f); Label(c, 15, -1, -2); Button("boton_C_NO", c, 1, -1.5f); Label(c, 7, 1, -2);
 		input.GO_aviso = new[] { salir, final, fin, consejo, reset, info, comprar }.Select(Prefab).ToArray();
 
-		var logros = Add<evento_logros>(Obj("evento_logros"));
-		logros.Go_TEXT = Text("reto", hud, 0.3f, 4);
-		logros.Go_icono = Picture("icono_reto", hud, -0.6f, 4);
-		logros.AllSprite = Arts("reto_firmar", "reto_invertir", "reto_sobres", "reto_boli", "reto_ruleta");
-		var bienvenida = Dialog("aviso_bienvenida", out c);
-		for (int i = 27; i <= 33; i++) Label(c, i, 0, 3 - (i - 27) * 0.5f);
-		Challenge(c, logros.AllSprite);
-		var rebuena = Dialog("aviso_rebienvenida", out c);
-		for (int i = 44; i <= 47; i++) Label(c, i, 0, 3 - (i - 44) * 0.5f);
-		Add<veracabar>(Text("acaba", c, 0, 0.8f));
-		Challenge(c, logros.AllSprite);
-		var logro = Dialog("aviso_logro", out c);
-		Label(c, 78, 0, 2.5f); Label(c, 77, 0, 2);
-		Challenge(c, logros.AllSprite);
-		logros.Go_evento_Bienvenida = Prefab(bienvenida);
-		logros.Go_evento_REBUENA = Prefab(rebuena);
-		logros.Go_evento_Logro = Prefab(logro);
 	}
 
 	/// <summary>The challenge in a dialog: its icon and text (aviso_msg) and the button that closes it.</summary>
