@@ -9,6 +9,6 @@ static class Program
 		Game.Start(args.Length > 0 ? args[0] : "Loading", Environment.GetEnvironmentVariable("PLAYERPREFS") ?? "playerprefs.txt");
 		string line;
 		while (!Engine.Quit && (line = Console.ReadLine()) != null) Console.Write(Game.Command(line));
-		Engine.SavePrefs();
+		Engine.Close();
 	}
 }

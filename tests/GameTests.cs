@@ -22,7 +22,7 @@ public class GameTests
 		PlayerPrefs.SetInt("NIVEL_INVEST_1", 1);
 		PlayerPrefs.SetInt("ITEMS_02", 3);
 		Play.Do("quit");
-		Engine.SavePrefs();
+		Engine.Close();
 
 		Play.Start("Loading", prefs);
 		Play.Do("wait 0.5");
@@ -60,7 +60,7 @@ public class GameTests
 		Play.English(prefs);
 		PlayerPrefs.SetInt("NIVEL_INVEST_2", 1);
 		Play.Do("quit");
-		Engine.SavePrefs();
+		Engine.Close();
 		Play.Start("Loading", prefs);
 		File.Delete(prefs);
 		Play.Do("wait 2.5");

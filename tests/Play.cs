@@ -60,7 +60,7 @@ public static class Play
 		foreach (var (key, value) in values)
 			if (value is float f) PlayerPrefs.SetFloat(key, f); else PlayerPrefs.SetInt(key, (int)value);
 		Do("quit");
-		Engine.SavePrefs();
+		Engine.Close();
 		Start("Loading", prefs);
 		File.Delete(prefs);
 		Do("wait 0.5");

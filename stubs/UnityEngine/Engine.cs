@@ -47,8 +47,14 @@ namespace UnityEngine
 			EndFrame();
 		}
 
-		/// <summary>Writes PlayerPrefs to their file, as Unity does when the game quits.</summary>
-		public static void SavePrefs() { PlayerPrefs.Save(); }
+		/// <summary>When the game quits or the input ends: lets the requests still out finish (5 s at most),
+		/// then writes PlayerPrefs to their file, as Unity does.</summary>
+		public static void Close()
+		{
+			System.Threading.Tasks.Task.WaitAll(WWW.pending.ToArray(), TimeSpan.FromSeconds(5));
+			WWW.pending.Clear();
+			PlayerPrefs.Save();
+		}
 
 		/// <summary>Takes the object out of the scene: it and its children are a prefab until instantiated.</summary>
 		public static void MakePrefab(GameObject go)
@@ -180,7 +186,7 @@ namespace UnityEngine
 
 		static bool Ready(Coroutine r)
 		{
-			if (r.www != null) return r.www.isDone;
+			if (r.www != null) return r.www.Wait(Step);
 			return frame >= r.readyFrame && Time.time >= r.readyTime - 1e-4f;
 		}
 

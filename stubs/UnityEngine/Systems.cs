@@ -139,9 +139,16 @@ namespace UnityEngine
 		readonly Task task;
 		public string text { get; private set; }
 		public string error { get; private set; }
-		internal bool isDone { get { return task.IsCompleted; } }
+		internal static readonly List<Task> pending = new List<Task>();
 
-		public WWW(string url, WWWForm form) { task = Post(url, form); }
+		public WWW(string url, WWWForm form)
+		{
+			task = Post(url, form);
+			pending.Add(task);
+		}
+
+		/// <summary>While a request is out, a frame lasts its real time, as on a device.</summary>
+		internal bool Wait(float seconds) { return task.Wait(TimeSpan.FromSeconds(seconds)); }
 
 		async Task Post(string url, WWWForm form)
 		{
