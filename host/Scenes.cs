@@ -99,9 +99,6 @@ static class Scenes
 		MainCamera();
 		var root = Obj("Player_edit");
 		var editor = Add<Player_edit>(root);
-		editor.GO_pelo = Picture("pelo", root, 0, 1.5f, 1, "pelo");
-		editor.GO_cara = Picture("cara", root, 0, 1, 1, "cara");
-		editor.GO_traje = Picture("traje", root, 0, 0, 1, "traje");
 		editor.target = Obj("nombre", root, 0, 0).transform;
 		editor.style = new GUIStyle();
 		string[] left = { "PL_S_M", "PL_C_A", "PL_T_A", "PL_P_D", "PL_P_A" }, right = { "PL_S_H", "PL_C_B", "PL_T_B", "PL_P_I", "PL_P_B" };
@@ -125,7 +122,6 @@ static class Scenes
 		var contador = Picture("contador", hud, 0, 4.6f, 0, "moneda");
 		var contador_gemas = Picture("contador_gemas", hud, -2.2f, 4.6f, 0, "gema");
 		var variables = Add<varS>(Obj("varS"));
-		variables.target = hud.transform;
 		variables.style = new GUIStyle(); variables.style2 = new GUIStyle(); variables.style3 = new GUIStyle();
 		variables.style4_ticket = new GUIStyle(); variables.style5 = new GUIStyle();
 
@@ -134,7 +130,6 @@ static class Scenes
 		var oficina = Obj("Oficina", null, 0, 0, 9);
 		var escenario = Add<Escenario>(oficina);
 		escenario.objetos = Enumerable.Range(1, 12).Select(i => Picture("objeto_" + i.ToString("D2"), oficina, (i % 4 - 1.5f) * 1.3f, (i / 4 - 1) * 1.5f, -i * 0.1f)).ToArray();
-		escenario.cenicero = Picture("cenicero", oficina, 1, -1, -2, "cenicero");
 		Add<Editar>(Picture("Editar", null, 0, 0, 7, "editar"));
 
 		var jugador = Picture("player", null, 0, -1.5f, 4, "player");
@@ -144,15 +139,14 @@ static class Scenes
 
 		var medallas = Obj("Medallas", null, 0, 3, 6);
 		var escaparate = Add<escenario_medallas>(medallas);
-		escaparate.animazione = new AnimationClip { name = "medalla" };
+		var clip = new AnimationClip { name = "medalla" };
 		escaparate.Go_medallas = Enumerable.Range(1, 10).Select(i =>
 		{
 			var medalla = Picture("medalla_" + i, medallas, (i - 5.5f) * 0.5f, 0);
 			var anim = Add<anim_logros>(medalla);
 			anim.tipo = i;
 			anim.animator = Add<Animator>(medalla);
-			anim.clips = escaparate.animazione;
-			Add<Animation>(medalla).clip = escaparate.animazione;
+			Add<Animation>(medalla).clip = clip;
 			return medalla;
 		}).ToArray();
 
@@ -203,13 +197,13 @@ static class Scenes
 		aviso.mycamera = camera.GetComponent<Camera>();
 		aviso.GO_TEXT_msg = Text("texto_logro", toast, 0, 0);
 
-		Dialogs(hud, contador_gemas, moneda, favor);
+		Dialogs(hud, moneda, favor);
 		Events();
 		Menu(camera);
 		Add<top_php>(Obj("top_php"));
 	}
 
-	static void Dialogs(GameObject hud, GameObject contador_gemas, GameObject moneda, GameObject favores)
+	static void Dialogs(GameObject hud, GameObject moneda, GameObject favores)
 	{
 		GameObject c;
 		var logros = Add<evento_logros>(Obj("evento_logros"));
@@ -235,8 +229,6 @@ static class Scenes
 		input.moneda = moneda;
 		input.time_banner = Text("time_banner", hud, 0, -3.9f);
 		input.GO_TEXT_Evento = Text("GO_TEXT_Evento", hud, 0, 3.6f);
-		input.GO_TEXT_Favores = Text("GO_TEXT_Favores", contador_gemas, 0.5f, 0);
-		input.Banner = Obj("Banner", hud, 0, -4.6f);
 		var plugins = Obj("plugins");
 		input.soomla = Add<Soomla.Store.Example.ExampleWindow>(plugins);
 		input.admob = Add<Mio_admob>(plugins);
@@ -307,7 +299,6 @@ static class Scenes
 		efecto.animator = Add<Animator>(sobre);
 		efecto.Concurso = carta;
 		efecto.Marca = Picture("marca", sobre, 0, 0, -0.1f);
-		efecto.Visita = Picture("visita", sobre, 0, 0.3f, -0.1f);
 		Add<evento_sobre>(Obj("evento_sobre")).Concurso = Prefab(sobre);
 
 		var maletin = Button("maletin", null, 0, 0, 0, 1, 1);
@@ -460,11 +451,8 @@ static class Scenes
 		edit.GO_edit = Obj("edicion", editar, 7, 0);
 		edit.GO_bonus = Text("bonus", edit.GO_edit, 0, 2.5f, 0, "+5%");
 		edit.GO_imagen = Enumerable.Range(0, 3).Select(i => Picture("imagen_" + i, edit.GO_edit, (i - 1) * 1.5f, 1)).ToArray();
-		edit.GO_candado = Enumerable.Range(0, 3).Select(i => Picture("candado_" + i, edit.GO_edit, (i - 1) * 1.5f, 1, -0.1f)).ToArray();
 		edit.GO_texto = Enumerable.Range(0, 3).Select(i => Text("texto_" + i, edit.GO_edit, (i - 1) * 1.5f, -0.2f)).ToArray();
 		for (int i = 1; i <= 3; i++) Button("Button_colocar" + i, edit.GO_edit, (i - 2) * 1.5f, -1.2f, 0, 1.2f, 0.8f);
-		edit.spritecandado = Art("candado");
-		edit.spritenormal = Art("normal");
 
 		// 8: the achievements: constructor_logros makes 20 cells around the panel's centre.
 		Label(p[8], 87, 0, 4);
@@ -478,7 +466,6 @@ static class Scenes
 		logro.GO_linea2 = Text("linea2", medalla, 0, 0.3f, -0.1f);
 		logro.GO_porcentaje = Text("porcentaje", medalla, 0, -0.4f, -0.1f);
 		logro.GO_GRANDE = Obj("grande", medalla, 0, 0, -6);
-		logro.GO_linea3 = Text("linea3", logro.GO_GRANDE, 0, -0.6f);
 		logro.GO_GRANDE.active = false;
 		logros.Cell = Prefab(medalla);
 	}

@@ -26,7 +26,7 @@ namespace UnityEngine
 		public Color color = new Color(1, 1, 1, 1);
 	}
 
-	public enum TextAnchor { UpperLeft, MiddleCenter }
+	public enum TextAnchor { MiddleCenter }
 
 	public class TextMesh : Component
 	{
@@ -70,8 +70,8 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 s)
 		{
 			var c = transform.position;
-			return new Ray(new Vector3(c.x + (s.x - Screen.width / 2) / (Screen.width / 2) * HalfWidth,
-				c.y + (s.y - Screen.height / 2) / (Screen.height / 2) * orthographicSize, c.z), new Vector3(0, 0, 1));
+			return new Ray { origin = new Vector3(c.x + (s.x - Screen.width / 2) / (Screen.width / 2) * HalfWidth,
+				c.y + (s.y - Screen.height / 2) / (Screen.height / 2) * orthographicSize, c.z) };
 		}
 	}
 

@@ -108,7 +108,7 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 		public bool active { get { return activeSelf; } set { activeSelf = value; } }
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
