@@ -104,6 +104,7 @@ public class EventTests
 		Assert.Null(GameObject.Find("carta(Clone)"));
 		Assert.True(Mio_admob.banner);
 		Assert.Equal("44", GameObject.Find("time_banner").GetComponent<TextMesh>().text);
+		Assert.Equal(-4.4f + 0.9f, GameObject.Find("Button_menu").transform.position.y, 3);
 		Play.NoException();
 	}
 

@@ -81,7 +81,7 @@ namespace UnityEngine
 			if (min > max) return min - rng.Next(min - max);
 			return min;
 		}
-		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+		public static float Range(float min, float max) { return min + (float)(rng.Next() / (double)(int.MaxValue - 1)) * (max - min); }
 		public static Vector2 insideUnitCircle
 		{
 			get
