@@ -199,12 +199,13 @@ static class Scenes
 
 		Dialogs(hud, moneda, favor);
 		Events();
-		Menu(camera);
+		Menu();
 		Add<top_php>(Obj("top_php"));
 	}
 
 	static void Dialogs(GameObject hud, GameObject moneda, GameObject favores)
 	{
+		// evento_logros comes before input_adapter: the play time is counted in the frame that wins the game.
 		GameObject c;
 		var logros = Add<evento_logros>(Obj("evento_logros"));
 		logros.Go_TEXT = Text("reto", hud, 0.3f, 4);
@@ -314,7 +315,7 @@ static class Scenes
 	}
 
 	/// <summary>The menu: slides in from x=7; Menu_adapter slides its nine panels by in_menu.</summary>
-	static void Menu(GameObject camera)
+	static void Menu()
 	{
 		var menu = Obj("MENU", null, 7, 0, -3);
 		GameObject.Find("input_adapter").GetComponent<input_adapter>().GO_MENU = menu;
