@@ -86,7 +86,6 @@ static class Scenes
 	{
 		MainCamera();
 		var chooser = Obj("IDIOMA");
-		Picture("fondo", chooser, -7, 0, -0.5f, "fondo_idioma");
 		Button("BANDERA_ES", chooser, -8, 0, -1, 1.5f, 1);
 		Button("BANDERA_EN", chooser, -6, 0, -1, 1.5f, 1);
 		Add<Loading>(Obj("Loading")).GO_IDIOMA = Prefab(chooser);
@@ -259,7 +258,7 @@ static class Scenes
 		Add<msg_reset>(reset).GO_text = Enumerable.Range(0, 4).Select(i => Text("linea_" + i, c, 0, 2 - i * 0.5f)).ToArray();
 		Button("boton_reset_ok", c, -1, -1.5f); Button("boton_reset_no", c, 1, -1.5f);
 		var info = Dialog("aviso_info", out c);
-		Label(c, 25, 0, 2); Text("autores", c, 0, 1, 0, "El Buen Corrupto"); Button("boton_aviso_consejo", c, 0, -2);
+		Label(c, 25, 0, 2); Button("boton_aviso_consejo", c, 0, -2);
 		var comprar = Dialog("aviso_comprar", out c);
 		Label(c, 21, 0, 1); Button("boton_C_ok", c, -1, -1.5f); Label(c, 15, -1, -2); Button("boton_C_NO", c, 1, -1.5f); Label(c, 7, 1, -2);
 		input.GO_aviso = new[] { salir, final, fin, consejo, reset, info, comprar }.Select(Prefab).ToArray();
@@ -407,7 +406,7 @@ static class Scenes
 		var girar = Button("Button_Ruleta_Girar_parar", p[5], 0, -2.2f, 0, 2, 0.8f);
 		ruleta.Go_girar = Text("texto_girar", girar, 0, 0, -0.1f);
 		Label(Button("Button_Ruleta_Comprar", p[5], 0, -3.3f, 0, 2, 0.8f), 72, 0, 0, -0.1f);
-		ruleta.Go_premio = new[] { Prize("premio_gemas", "gemas"), Prize("premio_dinero", "dinero") };
+		ruleta.Go_premio = new[] { Prize("premio_gemas"), Prize("premio_dinero") };
 
 		// 6: the settings.
 		Label(p[6], 2, 0, 4);
@@ -427,7 +426,7 @@ static class Scenes
 		va_text.GO_text = Label(va, 85, 0, 0, -0.1f).GetComponent<TextMesh>();
 		va_text.GO_text_aviso = badge.GetComponent<TextMesh>();
 		Label(Button("Button_info", p[6], -1.2f, -1, 0, 2, 0.8f), 25, 0, 0, -0.1f);
-		Text("ayuda", Button("Button_help", p[6], 1.2f, -1, 0, 2, 0.8f), 0, 0, -0.1f, "?");
+		Button("Button_help", p[6], 1.2f, -1, 0, 2, 0.8f);
 		var idioma = Dialog("idioma", out c);
 		Button("fondo_idiom", c, 0, 0, 0.5f, 5.7f, 10);
 		Button("BANDERA_ES", c, -1, 0, -0.5f, 1.5f, 1);
@@ -478,11 +477,10 @@ static class Scenes
 		shop.valor = valor;
 	}
 
-	static GameObject Prize(string name, string art)
+	static GameObject Prize(string name)
 	{
 		GameObject c;
 		var prize = Dialog(name, out c);
-		Picture("icono", c, 0, 1, 0, art);
 		Add<aviso_js>(prize).GO_Texto = Text("valor", c, 0, 0);
 		Button("boton_R_ok", c, 0, -1.5f);
 		return Prefab(prize);
