@@ -116,6 +116,7 @@ public partial class Logros_cell : MonoBehaviour
 			{
 				((TextMesh)GO_porcentaje.GetComponent(typeof(TextMesh))).text = String.Empty;
 			}
+			cargarlogo();
 			refrescar = false;
 		}
 	}

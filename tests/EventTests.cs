@@ -169,6 +169,7 @@ public class EventTests
 		var screen = Play.Do("show");
 		Assert.Contains("texto_44: ¿DISAPPOINTING?", screen);
 		Assert.Contains("acaba: 01:02:30", screen);
+		Assert.Contains("reto: Sign 50 contracts", screen);
 		Play.NoException();
 	}
 }

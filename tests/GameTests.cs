@@ -128,13 +128,15 @@ public class GameTests
 	public void MusicFollowsTheGameAndStopsWhenOffAndEffectsPlayOnlyWhenOn()
 	{
 		Play.English();
-		Play.Do("tap boton_aviso_logro", "wait 2");
-		Assert.Contains("[audio] sound plays musica_juego_", Play.Log);
+		Play.Do("tap boton_aviso_logro", "wait 3");
+		Assert.Contains("[audio] sound plays musica_juego_2 volume 0.6 from 0.0 s", Play.Log);
 		Play.Do("tap Button_menu", "wait 1");
 		Assert.Contains("[audio] sound plays musica_menu volume 0.6", Play.Log);
+		Play.Do("tap boton_aviso_consejo", "tap Button_salir_menu", "wait 1");
+		Assert.Contains("[audio] sound plays musica_juego_2 volume 0.3 from 2.0 s", Play.Log);
 		PlayerPrefs.SetInt("Sonido", 0);
 		PlayerPrefs.SetInt("SFX", 0);
-		Play.Do("key escape", "wait 1");
+		Play.Do("wait 1");
 		Assert.False(GameObject.Find("sound").GetComponent<AudioSource>().isPlaying);
 		var before = Play.Log.Length;
 		Play.Do("tap CLIC_BIEN", "tap CLIC_BIEN", "tap CLIC_BIEN", "wait 1");

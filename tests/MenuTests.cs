@@ -173,7 +173,9 @@ public class MenuTests
 		Assert.Equal(0f, input_adapter.valor_pass);
 		Assert.Equal(9, varS.ENCHUFE);
 		Assert.Equal(2, varS.TICKET);
-		Play.Do("tap boton_aviso_logro", "tap Button_info", "wait 0.5");
+		Play.Do("tap boton_aviso_logro", "key escape", "wait 1", "tap Button_Invest", "wait 1", "tap INVEST", "wait 1");
+		Assert.Contains("nivel: Level:0", Play.Show("INVEST"));
+		Play.Do("key escape", "wait 1", "key escape", "wait 1", "tap Button_Ajustes", "wait 1", "tap Button_info", "wait 0.5");
 		Assert.Contains("texto_25: CREDITS", Play.Do("show"));
 		Play.Do("tap boton_aviso_consejo", "tap Button_help", "wait 0.5");
 		Assert.Contains("texto_61: ADVICE", Play.Do("show"));
@@ -194,6 +196,7 @@ public class MenuTests
 		Assert.Contains("[medalla_1]", Play.Show("medalla_1"));
 		Play.Do("tap Button_menu", "wait 0.5", "tap Button_Logros", "wait 1");
 		Assert.Equal(20, Engine.Objects.Count(o => o.name == "LOGROS"));
+		Assert.Contains("linea2: Pen Rookie", Play.Show("LOGROS"));
 		var cell = Play.Show("LOGROS 2");
 		Assert.Contains("linea1: Sign 10000 contracts", cell);
 		Assert.Contains("linea2: BLOCKED", cell);
@@ -205,6 +208,9 @@ public class MenuTests
 		Assert.Contains(Engine.Objects, o => o.name == "grande" && o.transform.parent == open.transform);
 		Play.Do("tap Button_salir_menu", "wait 1");
 		Assert.Equal(0, input_adapter.in_logro);
+		Application.LoadLevel("Escena");
+		Play.Do("wait 1");
+		Assert.DoesNotContain("texto_logro", Play.Do("show"));
 		Play.NoException();
 	}
 }

@@ -77,21 +77,27 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
-	/// <summary>Keeps clip, playing, volume and time; a clip plays until it is stopped.</summary>
+	/// <summary>Keeps clip, playing, volume and time; a clip plays until it is stopped, its time running with game time.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public float time;
+		float timeAt, startedAt;
+		public float time
+		{
+			get { return isPlaying ? timeAt + Time.time - startedAt : timeAt; }
+			set { timeAt = value; startedAt = Time.time; }
+		}
 		public bool isPlaying { get; private set; }
 
 		public void Play()
 		{
+			startedAt = Time.time;
 			isPlaying = true;
-			Debug.Log("[audio] " + gameObject.name + " plays " + clip?.name + " volume " + volume);
+			Debug.Log("[audio] " + gameObject.name + " plays " + clip?.name + " volume " + volume + " from " + timeAt.ToString("0.0") + " s");
 		}
 
-		public void Stop() { isPlaying = false; }
+		public void Stop() { isPlaying = false; timeAt = 0; }
 
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume)
 		{

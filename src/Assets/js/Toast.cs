@@ -9,7 +9,7 @@ public class Toast : MonoBehaviour
 	[NonSerialized]
 	public static int id_msg = 0;
 	
-	private int orden_msg = 0;
+	private static int orden_msg = 0;
 	
 	public float count = 0;
 	
@@ -75,9 +75,9 @@ public class Toast : MonoBehaviour
 		{
 			this.count = (this.count + 0.1f) * 1.08f;
 		}
-		if (this.orden_msg < Toast.id_msg && !this.mostrando)
+		if (Toast.orden_msg < Toast.id_msg && !this.mostrando)
 		{
-			this.StartCoroutine_Auto(this.Mostrar_msg(this.orden_msg));
+			this.StartCoroutine_Auto(this.Mostrar_msg(Toast.orden_msg));
 		}
 		Vector3 position;
 		position = this.transform.position;
@@ -124,7 +124,7 @@ public class Toast : MonoBehaviour
 		this.pos_fin = -7f;
 		this.count = 0;
 		yield return new WaitForSeconds(.5f);
-		this.orden_msg = this.orden_msg + 1;
+		Toast.orden_msg = Toast.orden_msg + 1;
 		this.mostrando = false;
 	}
 }

@@ -66,7 +66,7 @@ public class Mejoras_invest : MonoBehaviour
 		{
 			if (!this.dentro && this.listo == verdadero)
 			{
-				this.cargarvalores();
+				this.cargarvalores_static();
 				this.dentro = true;
 				StartCoroutine(this.entrar());
 			}

@@ -29,8 +29,8 @@ public class evento_logros : MonoBehaviour {
             UnityEngine.Debug.Log("CARGAR REHOLA");
             UnityEngine.PlayerPrefs.SetInt("AVISO_FINAL_NUEVO",0);
             Go_evento_TEMP = (GameObject)UnityEngine.Object.Instantiate(Go_evento_REBUENA, new Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
-            LOGRO(UnityEngine.PlayerPrefs.GetInt("LOGROS"));
             UnityEngine.PlayerPrefs.SetInt("LOGROS", 1);
+            LOGRO(UnityEngine.PlayerPrefs.GetInt("LOGROS"));
         }
         else if (UnityEngine.PlayerPrefs.GetInt("LOGROS") != 0)
         {
