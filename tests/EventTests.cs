@@ -80,6 +80,17 @@ public class EventTests
 		Play.Do("wait 2");
 		Assert.Equal(2 * 60.0, varS.SCORE - before, 1);
 		Assert.StartsWith("INVESTMENTS X10", Title);
+		Play.Do("tap Button_menu", "wait 0.5", "tap Button_Ajustes", "wait 1", "tap Button_Ajustes_idiom", "wait 0.5", "tap BANDERA_EN", "wait 1");
+		bool dealt = false;
+		for (int i = 0; i < 10 && !dealt; i++)
+		{
+			WaitFor("sobre(Clone)", 15);
+			Play.Do("tap sobre(Clone)", "wait 4");
+			var card = Play.Show("carta(Clone)");
+			dealt = card.Contains("valor_x: X") || card.Contains("valor_x: 1/");
+			if (card.Contains("valor_x: -")) Play.Do("tap button_ok", "wait 4");
+		}
+		Assert.True(dealt);
 		Play.NoException();
 	}
 

@@ -111,7 +111,6 @@ public class GameTests
 	{
 		Play.English();
 		Assert.Contains("texto_27: WELCOME!", Play.Do("show"));
-		Play.Do("tap boton_aviso_logro");
 		for (int i = 0; i < 50; i++) Play.Do("tap CLIC_BIEN");
 		Play.Do("wait 1");
 		Assert.Equal(2, PlayerPrefs.GetInt("LOGROS"));
@@ -120,7 +119,9 @@ public class GameTests
 		Assert.Contains("texto_77: NEW CHALLENGE", screen);
 		Assert.Contains("reto: Do 3 investments", screen);
 		Play.Do("tap boton_aviso_logro", "wait 0.5");
-		Assert.DoesNotContain("NEW CHALLENGE", Play.Do("show"));
+		screen = Play.Do("show");
+		Assert.DoesNotContain("NEW CHALLENGE", screen);
+		Assert.DoesNotContain("WELCOME", screen);
 		Play.NoException();
 	}
 

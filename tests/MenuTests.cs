@@ -36,6 +36,21 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void ANoticeLeftOpenWhileThePenRisesUpgradesTheItemOfItsOwnLevel()
+	{
+		Play.Resume(("SCORE", 1e20f), ("NIVEL_PRIMARY", 35));
+		Play.Do("tap Button_menu", "wait 0.5", "tap Button_Boli", "wait 1", "tap Button_Boli_NEXT", "wait 0.5");
+		// Here the notice covers Button_Boli_NEXT: two more levels are bought as its taps would buy them.
+		Mejora_boli.clic((float)varS.SCORE);
+		Mejora_boli.clic((float)varS.SCORE);
+		Play.Do("tap boton_aviso_item", "wait 1");
+		Assert.Equal(38, varS.NIVEL_PRIMARY);
+		Assert.Equal(2, PlayerPrefs.GetInt("ITEMS_09"));
+		Assert.False(PlayerPrefs.HasKey("ITEMS_00"));
+		Play.NoException();
+	}
+
+	[Fact]
 	public void AnInvestmentIsBoughtWhenTheScoreCoversItAndRaisesThePassiveIncome()
 	{
 		Play.Resume(("SCORE", 100f));
@@ -121,6 +136,11 @@ public class MenuTests
 		Assert.Equal(6, PlayerPrefs.GetInt("LOGROS"));
 		Play.Do("tap Button_Ruleta_Girar_parar", "wait 1");
 		Assert.False(Ruleta.ruletear);
+		varS.TICKET = 2;
+		for (int i = 0; i < 2; i++) Play.Do("tap Button_Ruleta_Girar_parar", "wait 2", "tap Button_Ruleta_Girar_parar", "wait 20");
+		Assert.Single(Engine.Objects, o => o.name == "boton_R_ok");
+		Play.Do("tap boton_R_ok", "wait 2");
+		Assert.DoesNotContain(Engine.Objects, o => o.name == "boton_R_ok");
 		Play.NoException();
 	}
 
@@ -135,7 +155,7 @@ public class MenuTests
 		Assert.Contains("stat_7: Finished: 1 BONUS 10%", stats);
 		Assert.Contains("f1: [final_1]", stats);
 		Assert.Contains("f2: [final_0]", stats);
-		Play.Do("tap f2", "wait 0.5");
+		Play.Do("tap f1", "wait 0.5", "tap f2", "wait 0.5");
 		Assert.Contains("descripcion: Finish it in less than01:00:00", Play.Show("ver_final(Clone)"));
 		Play.Do("tap boton_view_OK", "wait 0.5");
 		Assert.Null(GameObject.Find("ver_final(Clone)"));
@@ -176,10 +196,12 @@ public class MenuTests
 		Play.Do("tap boton_aviso_logro", "key escape", "wait 1", "tap Button_Invest", "wait 1", "tap INVEST", "wait 1");
 		Assert.Contains("nivel: Level:0", Play.Show("INVEST"));
 		Play.Do("key escape", "wait 1", "key escape", "wait 1", "tap Button_Ajustes", "wait 1", "tap Button_info", "wait 0.5");
-		Assert.Contains("texto_25: CREDITS", Play.Do("show"));
-		Play.Do("tap boton_aviso_consejo", "tap Button_help", "wait 0.5");
+		Assert.Contains("texto_25: CREDITS", Play.Show("aviso_info(Clone)"));
+		Play.Do("tap Button_help", "wait 0.5");
 		Assert.Contains("texto_61: ADVICE", Play.Do("show"));
-		Play.Do("tap boton_aviso_consejo", "tap Button_Ajustes_idiom", "wait 0.5", "tap BANDERA_ES", "wait 1");
+		Play.Do("tap boton_aviso_consejo", "wait 0.5");
+		Assert.DoesNotContain(Engine.Objects, o => o.name == "aviso_info(Clone)" || o.name == "aviso_consejo(Clone)");
+		Play.Do("tap Button_Ajustes_idiom", "wait 0.5", "tap BANDERA_ES", "wait 1");
 		Assert.Equal(0, PlayerPrefs.GetInt("GEO"));
 		Assert.Contains("reto: Firma 50 contratos", Play.Do("show"));
 		Play.NoException();

@@ -1115,6 +1115,8 @@ public  void SAVE_BD(){
 			s="0.00";
 		}else{
 			num = Mathf.Floor(Mathf.Log(Mathf.Abs(n))/Mathf.Log(1000));
+			if(num < 0)
+				num = 0;
 			if(num >= 1)
 				car = "kMGTPEZYXWQ"[(int)(num-1)];
 			s = (n/ Mathf.Pow(1000, num)).ToString("n2")+" "+car;

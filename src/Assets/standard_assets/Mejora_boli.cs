@@ -104,7 +104,7 @@ public class Mejora_boli : MonoBehaviour
 			PlayerPrefs.SetInt("ITEMS_0"+var_item/4,2);
 			Escenario.cambio(var_item/4);
 		}
-		if(varS.NIVEL_PRIMARY>37)
+		if(var_item>37)
 		{
 			Debug.Log("ITEMS_0"+((var_item-36)/4));
 			PlayerPrefs.SetInt("ITEMS_0"+((var_item-36)/4),3);

@@ -613,6 +613,7 @@ public class Ruleta : MonoBehaviour
 
 	public virtual void gana(float grado)
 	{
+		if (Ruleta.Go_premio_TEMP != null) StartCoroutine_Auto(Ruleta.recoger());
 		((TextMesh) this.Go_girar.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(71);
 		Ruleta.gane = (int) Mathf.Ceil(grado / 45);
 		int sector = Ruleta.gane;

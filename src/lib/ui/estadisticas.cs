@@ -56,6 +56,7 @@ public class estadisticas : MonoBehaviour {
 			if (id_final == 0) {
 				UnityEngine.Object.Destroy(PF_view_final_TEMP.gameObject);
 			}			else {
+				if (PF_view_final_TEMP != null) UnityEngine.Object.Destroy(PF_view_final_TEMP.gameObject);
 				PF_view_final_TEMP = (GameObject)UnityEngine.Object.Instantiate(PF_view_final, new Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 			}
 			id_final_OLD = id_final;

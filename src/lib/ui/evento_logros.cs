@@ -42,6 +42,7 @@ public class evento_logros : MonoBehaviour {
 	{
 		if (varS.WINNER == 0) {
 			if (UnityEngine.PlayerPrefs.GetInt("LOGROS") == 0) {
+				if (Go_evento_TEMP != null) UnityEngine.Object.Destroy(Go_evento_TEMP.gameObject);
 				Go_evento_TEMP = (GameObject)UnityEngine.Object.Instantiate(Go_evento_Bienvenida, new Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				UnityEngine.PlayerPrefs.SetInt("LOGROS", 1);
 				LOGRO(UnityEngine.PlayerPrefs.GetInt("LOGROS"));
@@ -120,6 +121,7 @@ public class evento_logros : MonoBehaviour {
 			}
 			sound.sonido(11);
 			LOGRO(UnityEngine.PlayerPrefs.GetInt("LOGROS"));
+			if (Go_evento_TEMP != null) UnityEngine.Object.Destroy(Go_evento_TEMP.gameObject);
 			Go_evento_TEMP = (GameObject)UnityEngine.Object.Instantiate(Go_evento_Logro_ST, new Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 		}
 	}

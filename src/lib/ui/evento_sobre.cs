@@ -10,6 +10,7 @@ public class evento_sobre : MonoBehaviour {
 	public void Start()
 	{
 		abrir_sobre = true;
+		Efecto_sobre.evento_activo = false;
 	}
 	public void Update()
 	{

@@ -1039,6 +1039,7 @@ public class input_adapter : MonoBehaviour
 			}
 			case "Button_Ajustes_reset":
 			{
+				if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 				GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[4], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				break;
 			}
@@ -1110,11 +1111,13 @@ public class input_adapter : MonoBehaviour
 			}
 			case "Button_info":
 			{
+				if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 				GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[5], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				break;
 			}
 			case "Button_help":
 			{
+				if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 				GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[3], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				break;
 			}
@@ -1145,11 +1148,13 @@ public class input_adapter : MonoBehaviour
 			}
 			case "Button_store_6":
 			{
+				if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 				GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[6], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				break;
 			}
 			case "Button_Ruleta_Comprar":
 			{
+				if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 				GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[6], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				break;
 			}
@@ -1342,6 +1347,7 @@ public class input_adapter : MonoBehaviour
 				{
 					yield return new UnityEngine.WaitForSeconds(0.2f);
 					UnityEngine.PlayerPrefs.SetInt("CONSEJO", 1);
+					if (GO_aviso_TEMP != null) UnityEngine.Object.Destroy(GO_aviso_TEMP.gameObject);
 					GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[3], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 				}
 				break;
