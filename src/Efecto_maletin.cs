@@ -20,7 +20,7 @@
         nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_09");
         sprites = (SpriteCollection)new SpriteCollection("graficos");
         miposs = this.transform.position;
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("m_0", (object)nivel), "_01"));
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("m_0" + nivel + "_01");
     }
     public virtual new void Update(){
         if (varS.WINNER != 0) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
@@ -51,7 +51,7 @@
             this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(16, 16, 16), count3);
         }
         else {
-            ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("m_0", (object)nivel), "_02"));
+            ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("m_0" + nivel + "_02");
             yield return new UnityEngine.WaitForSeconds(0.5F);
             if (abrir) {
                 abrir = false;
@@ -63,7 +63,7 @@
         lanzarevento = 0;
         evento_b = true;
         int x = UnityEngine.Random.Range(6,8);
-        UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("Randon",(object)x));
+        UnityEngine.Debug.Log("Randon" + x);
         lanzarevento = x;
     }
 }

@@ -107,7 +107,7 @@
         }
     }
     public virtual void  estallarymonedas(float multi){
-        UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("estallarymonedas ",(object)multi));
+        UnityEngine.Debug.Log("estallarymonedas " + multi);
         evento_sobre.abrir_sobre = true;
         Particulas.Emitir((int) multi, (float)(varS.VALORMEDIO*multi));
         UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);

@@ -27,15 +27,15 @@
             varS.ITEMS_07 = 1;
             yield return new UnityEngine.WaitForSeconds(0.001F);
         }
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[0].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_01.ToString("D2"), "_01"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_02.ToString("D2"), "_02"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[2].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_03.ToString("D2"), "_03"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[3].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_04.ToString("D2"), "_04"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[4].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_05.ToString("D2"), "_05"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[5].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_06.ToString("D2"), "_06"));
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[7].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_08.ToString("D2"), "_08"));
-        if (varS.ITEMS_11 != 0) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[10].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_11.ToString("D2"), "_11"));
-        if (varS.ITEMS_12 != 0) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[11].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(varS.ITEMS_12.ToString("D2"), "_12"));
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[0].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_01.ToString("D2") + "_01");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_02.ToString("D2") + "_02");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[2].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_03.ToString("D2") + "_03");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[3].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_04.ToString("D2") + "_04");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[4].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_05.ToString("D2") + "_05");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[5].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_06.ToString("D2") + "_06");
+        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[7].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_08.ToString("D2") + "_08");
+        if (varS.ITEMS_11 != 0) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[10].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_11.ToString("D2") + "_11");
+        if (varS.ITEMS_12 != 0) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[11].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(varS.ITEMS_12.ToString("D2") + "_12");
     }
     public virtual new void Update(){
         bool temp_bool_literal = true;
@@ -43,17 +43,17 @@
             int i = 1;
             while (i<13) {
                 if (i != 7 && i != 9 && i != 10 && i != 13) {
-                    ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i - 1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition("01_", i.ToString("D2")));
-                    if (i==11)if (varS.ITEMS_11==0)((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)(null);else ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("0",(object)varS.ITEMS_11),"_"),i.ToString("D2")));
-                    if (i==12)if (varS.ITEMS_12==0)((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)(null);else ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("0",(object)varS.ITEMS_12),"_"),i.ToString("D2")));
+                    ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i - 1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("01_" + i.ToString("D2"));
+                    if (i==11)if (varS.ITEMS_11==0)((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)(null);else ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)sprites.GetSprite("0" + varS.ITEMS_11 + "_" + i.ToString("D2"));
+                    if (i==12)if (varS.ITEMS_12==0)((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)(null);else ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[i-1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite=(UnityEngine.Sprite)sprites.GetSprite("0" + varS.ITEMS_12 + "_" + i.ToString("D2"));
                 }
                 i++;
             }
             reset = false;
         }
         if (cambiar && item != 7 && item != 9 && item != 10 && item != 13) {
-            UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("ITEMS_", item.ToString("D2"))).ToString("D2"), "_"), item.ToString("D2")));
-            ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[item - 1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("ITEMS_", item.ToString("D2"))).ToString("D2"), "_"), item.ToString("D2")));
+            UnityEngine.Debug.Log(UnityEngine.PlayerPrefs.GetInt("ITEMS_" + item.ToString("D2")).ToString("D2") + "_" + item.ToString("D2"));
+            ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)objetos[item - 1].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite(UnityEngine.PlayerPrefs.GetInt("ITEMS_" + item.ToString("D2")).ToString("D2") + "_" + item.ToString("D2"));
             cambiar = false;
         }
         animar();

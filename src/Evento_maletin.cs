@@ -11,7 +11,7 @@
     }
     public virtual new void Update(){
         bool temp_bool_literal = true;
-        UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("abrir_maletin",(object)abrir_maletin));
+        UnityEngine.Debug.Log("abrir_maletin" + abrir_maletin);
         if (abrir_maletin) StartCoroutine_Auto(detonar_maletin());
         if (maletin_in == temp_bool_literal) {
             maletin_in = false;

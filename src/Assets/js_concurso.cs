@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -65,10 +63,10 @@ public class js_concurso : MonoBehaviour
 			descripcion(tipo);
 			((TextMesh)GO_texto_Titulo.GetComponent(typeof(TextMesh))).text = BD.getnombre1(tipo);
 			((TextMesh)GO_texto_SubTitulo.GetComponent(typeof(TextMesh))).text = BD.getnombre2(tipo);
-			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("X", BD.getvalor_X(tipo));
-			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.getvalor_S(tipo), " "), BD.GET_IDIOM(75));
+			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = "X" + BD.getvalor_X(tipo);
+			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = BD.getvalor_S(tipo) + " " + BD.GET_IDIOM(75);
 			((TextMesh)GO_texto_OK.GetComponent(typeof(TextMesh))).text = BD.getvalor_OK();
-			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("X", BD.getvalor_M_X(tipo));
+			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = "X" + BD.getvalor_M_X(tipo);
 			((TextMesh)GO_texto_M_F.GetComponent(typeof(TextMesh))).text = BD.getvalor_M_F();
 		}
 		if (input_adapter.array_id == 2)
@@ -77,10 +75,10 @@ public class js_concurso : MonoBehaviour
 			descripcion(tipo);
 			((TextMesh)GO_texto_Titulo.GetComponent(typeof(TextMesh))).text = BD.getnombre1(tipo);
 			((TextMesh)GO_texto_SubTitulo.GetComponent(typeof(TextMesh))).text = BD.getnombre2(tipo);
-			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("X", BD.getvalor_X(tipo));
-			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.getvalor_S(tipo), " "), BD.GET_IDIOM(75));
+			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = "X" + BD.getvalor_X(tipo);
+			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = BD.getvalor_S(tipo) + " " + BD.GET_IDIOM(75);
 			((TextMesh)GO_texto_OK.GetComponent(typeof(TextMesh))).text = BD.getvalor_OK();
-			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("X", BD.getvalor_M_X(tipo));
+			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = "X" + BD.getvalor_M_X(tipo);
 			((TextMesh)GO_texto_M_F.GetComponent(typeof(TextMesh))).text = BD.getvalor_M_F();
 		}
 		if (input_adapter.array_id == 3)
@@ -91,7 +89,7 @@ public class js_concurso : MonoBehaviour
 			descripcion(tipo);
 			((TextMesh)GO_texto_Titulo.GetComponent(typeof(TextMesh))).text = BD.getnombre1(tipo);
 			((TextMesh)GO_texto_SubTitulo.GetComponent(typeof(TextMesh))).text = BD.getnombre2(tipo);
-			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("X", BD.getvalor_X(tipo));
+			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = "X" + BD.getvalor_X(tipo);
 			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = BD.getvalor_R(tipo);
 			((TextMesh)GO_texto_OK.GetComponent(typeof(TextMesh))).text = BD.getvalor_OK();
 			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(76);
@@ -106,8 +104,8 @@ public class js_concurso : MonoBehaviour
 			((TextMesh)GO_texto_Titulo.GetComponent(typeof(TextMesh))).text = BD.getnombre1(tipo);
 			((TextMesh)GO_texto_SubTitulo.GetComponent(typeof(TextMesh))).text = BD.getnombre2(tipo);
 			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).renderer.material.color = BD.colornivel(0);
-			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("1/", BD.getvalor_X(tipo));
-			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.getvalor_S(tipo), " "), BD.GET_IDIOM(75));
+			((TextMesh)GO_texto_X.GetComponent(typeof(TextMesh))).text = "1/" + BD.getvalor_X(tipo);
+			((TextMesh)GO_texto_S.GetComponent(typeof(TextMesh))).text = BD.getvalor_S(tipo) + " " + BD.GET_IDIOM(75);
 			((TextMesh)GO_texto_OK.GetComponent(typeof(TextMesh))).text = BD.getvalor_OK();
 			((TextMesh)GO_texto_M_X.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(76);
 			((TextMesh)GO_texto_M_F.GetComponent(typeof(TextMesh))).text = "SHOW ADS";

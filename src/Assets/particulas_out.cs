@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -57,16 +56,16 @@ public class particulas_out : MonoBehaviour
 			count += 1;
 			if (!(count > 100))
 			{
-				Debug.Log(RuntimeServices.op_Addition("COUN", count % 10));
+				Debug.Log("COUN" + count % 10);
 				if (count % 10 == 0)
 				{
-					Debug.Log(RuntimeServices.op_Addition("RESTAR", pasivo / 10));
+					Debug.Log("RESTAR" + pasivo / 10);
 					input_adapter.marcador_restar(pasivo / 10);
 				}
 				texto = BD.Convertir_numero(Mathf.Lerp(0, pasivo, count / 100), 0);
 				scale = 0.025f + count / 80000;
 				texto_resta.transform.localScale = new Vector3(scale, scale, scale);
-				((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("-", texto);
+				((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).text = "-" + texto;
 				monedicas.Emit(1);
 			}
 			else

@@ -70,7 +70,7 @@ public class sound : MonoBehaviour
 		bool flag = true;
 		if (run == flag)
 		{
-			Debug.Log(RuntimeServices.op_Addition("STATE_SOUND", STATE_SOUND));
+			Debug.Log("STATE_SOUND" + STATE_SOUND);
 			if (STATE_SOUND_old != STATE_SOUND)
 			{
 				STATE_SOUND_old = STATE_SOUND;

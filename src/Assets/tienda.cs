@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,15 +11,15 @@ public class tienda : MonoBehaviour
 	{
 		if (tipo == 0)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(valor, " "), BD.GET_IDIOM(69));
+			((TextMesh)GetComponent(typeof(TextMesh))).text = valor + " " + BD.GET_IDIOM(69);
 		}
 		if (tipo == 1)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(16), " "), valor);
+			((TextMesh)GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(16) + " " + valor;
 		}
 		if (tipo == 2)
 		{
-			((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(valor, " TICKET");
+			((TextMesh)GetComponent(typeof(TextMesh))).text = valor + " TICKET";
 		}
 	}
 

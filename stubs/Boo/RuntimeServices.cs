@@ -1,13 +1,10 @@
-// Stand-in for Boo's runtime services (Boo.Lang.Runtime): the operators and conversions that converted code calls.
+// Stand-in for Boo's runtime services (Boo.Lang.Runtime): the conversions and the equality that converted code calls.
 using System;
 
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		/// <summary>The + of two operands where one is a string: concatenation.</summary>
-		public static string op_Addition(object left, object right) { return string.Concat(left, right); }
-
 		public static object Coerce(object value, Type type)
 		{
 			return value == null || type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type);

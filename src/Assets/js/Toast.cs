@@ -41,16 +41,16 @@ public class Toast : MonoBehaviour
 	
 	public virtual void lapsus()
 	{
-		Debug.Log(RuntimeServices.op_Addition("ID_cambio_id=", escenario_medallas.cambio_id));
+		Debug.Log("ID_cambio_id=" + escenario_medallas.cambio_id);
 		this.time_LAPSUS += Time.deltaTime;
 		if (this.time_LAPSUS >= 4)
 		{
 			Debug.Log("Comprobar logros");
 			for (int i = 1; i <= 20; i++)
 			{
-				if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("MEDALLA_", i)) == 0 && BD.logros3(i, 2) == "TRUE")
+				if (PlayerPrefs.GetInt("MEDALLA_" + i) == 0 && BD.logros3(i, 2) == "TRUE")
 				{
-					Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("change! id=", i), " /"), escenario_medallas.cambio_id));
+					Debug.Log("change! id=" + i + " /" + escenario_medallas.cambio_id);
 					escenario_medallas.cambios = true;
 					escenario_medallas.cambio_id = i;
 					sound.sonido(24);
@@ -60,7 +60,7 @@ public class Toast : MonoBehaviour
 						logro = RuntimeServices.Coerce(logro, typeof(string));
 					}
 					Add_msg_id((string)logro);
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition("MEDALLA_", i), 1);
+					PlayerPrefs.SetInt("MEDALLA_" + i, 1);
 					break;
 				}
 			}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using System.Collections;
 
@@ -38,11 +37,11 @@ public class ajustes : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("Sonido") == 1)
 		{
-			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(24), " [ON]");
+			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(24) + " [ON]";
 		}
 		else
 		{
-			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(24), " [OFF]");
+			((TextMesh)Go_TEXT_music.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(24) + " [OFF]";
 		}
 		if (PlayerPrefs.GetInt("SFX") == 1)
 		{

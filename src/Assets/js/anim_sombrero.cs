@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -51,7 +50,7 @@ public class anim_sombrero : MonoBehaviour
 				((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color = color2;
 			}
 			this.sombrero = PlayerPrefs.GetInt("ITEMS_13");
-			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite(RuntimeServices.op_Addition(RuntimeServices.op_Addition("sombrero_", this.sombrero.ToString("D2")), "_01"));
+			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("sombrero_" + this.sombrero.ToString("D2") + "_01");
 		}
 		if (this.sombrero == 0)
 		{
@@ -73,7 +72,7 @@ public class anim_sombrero : MonoBehaviour
 			}
 			if (this.id1_N != this.id1_B)
 			{
-				((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("sombrero_", this.sombrero.ToString("D2")), "_0"), this.id1_N));
+				((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("sombrero_" + this.sombrero.ToString("D2") + "_0" + this.id1_N);
 				this.id1_B = this.id1_N;
 			}
 		}

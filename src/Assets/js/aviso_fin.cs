@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -13,7 +12,7 @@ public class aviso_fin : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		((TextMesh)Go_TIME.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(string.Empty, varS.TX_TIMER);
+		((TextMesh)Go_TIME.GetComponent(typeof(TextMesh))).text = string.Empty + varS.TX_TIMER;
 		((SpriteRenderer)Go_ICONO.GetComponent(typeof(SpriteRenderer))).sprite = SP_ICONOS_FINAL[PlayerPrefs.GetInt("FINAL_VIEW")];
 	}
 }

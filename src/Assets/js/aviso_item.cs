@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -16,8 +15,8 @@ public class aviso_item : MonoBehaviour
 		this.sprites = new SpriteCollection("objetos");
 		if (this.item < 37)
 		{
-			Debug.Log(RuntimeServices.op_Addition("02_0", this.item / 4));
-			((SpriteRenderer)this.icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite(RuntimeServices.op_Addition("02_0", this.item / 4));
+			Debug.Log("02_0" + this.item / 4);
+			((SpriteRenderer)this.icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("02_0" + this.item / 4);
 			if (this.item / 4 == 4)
 			{
 				this.icono.transform.localScale = new Vector3(0.5f, 0.5f, 1);
@@ -25,8 +24,8 @@ public class aviso_item : MonoBehaviour
 		}
 		if (this.item > 37 && this.item < 73)
 		{
-			Debug.Log(RuntimeServices.op_Addition("03_0", ((this.item - 36) / 4)));
-			((SpriteRenderer)this.icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite(RuntimeServices.op_Addition("03_0", ((this.item - 36) / 4)));
+			Debug.Log("03_0" + ((this.item - 36) / 4));
+			((SpriteRenderer)this.icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("03_0" + ((this.item - 36) / 4));
 			if ((this.item - 36) / 4 == 4)
 			{
 				this.icono.transform.localScale = new Vector3(0.4f, 0.4f, 1);

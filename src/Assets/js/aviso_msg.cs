@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -18,8 +17,8 @@ public class aviso_msg : MonoBehaviour
 		this.sprites = new SpriteCollection("investments");
 		if (evento_logros.tipo == 2)
 		{
-			Debug.Log(RuntimeServices.op_Addition("M_INV", evento_logros.M_INV));
-			((SpriteRenderer)Go_icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite(RuntimeServices.op_Addition("investments_", evento_logros.M_INV - 1));
+			Debug.Log("M_INV" + evento_logros.M_INV);
+			((SpriteRenderer)Go_icono.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("investments_" + (evento_logros.M_INV - 1));
 		}
 		else
 		{
@@ -27,11 +26,11 @@ public class aviso_msg : MonoBehaviour
 		}
 		if (evento_logros.tipo == 4)
 		{
-			((TextMesh)Go_TEXT.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(47 + evento_logros.tipo), string.Empty), BD.nivel(PlayerPrefs.GetInt("P_LOGROS"))), " "), BD.GET_IDIOM(52 + evento_logros.tipo));
+			((TextMesh)Go_TEXT.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(47 + evento_logros.tipo) + BD.nivel(PlayerPrefs.GetInt("P_LOGROS")) + " " + BD.GET_IDIOM(52 + evento_logros.tipo);
 		}
 		else
 		{
-			((TextMesh)Go_TEXT.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(47 + evento_logros.tipo), " "), PlayerPrefs.GetInt("P_LOGROS")), " "), BD.GET_IDIOM(52 + evento_logros.tipo));
+			((TextMesh)Go_TEXT.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(47 + evento_logros.tipo) + " " + PlayerPrefs.GetInt("P_LOGROS") + " " + BD.GET_IDIOM(52 + evento_logros.tipo);
 		}
 	}
 	

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -30,26 +29,26 @@ public class aviso_ver_final : MonoBehaviour
 			{
 				if (PlayerPrefs.GetInt("FINAL_VIEW") != 1)
 				{
-					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(42), " 1");
+					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(42) + " 1";
 				}
 				else
 				{
-					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(43), string.Empty), this.segundero(PlayerPrefs.GetInt("ACABA")));
+					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(43) + this.segundero(PlayerPrefs.GetInt("ACABA"));
 				}
 			}
 			if (estadisticas.id_final == 3)
 			{
 				if (PlayerPrefs.GetInt("FINAL_VIEW") != 2)
 				{
-					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(BD.GET_IDIOM(42), " 2");
+					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(42) + " 2";
 				}
 				else
 				{
-					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(43), string.Empty), this.segundero(PlayerPrefs.GetInt("ACABA")));
+					((TextMesh)Go_DESC.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(43) + this.segundero(PlayerPrefs.GetInt("ACABA"));
 				}
 			}
 		}
-		((TextMesh)Go_TITULO.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(40), " "), estadisticas.id_final);
+		((TextMesh)Go_TITULO.GetComponent(typeof(TextMesh))).text = BD.GET_IDIOM(40) + " " + estadisticas.id_final;
 	}
 	
 	public virtual void Update()

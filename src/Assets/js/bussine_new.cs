@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -22,9 +21,9 @@ public class bussine_new : MonoBehaviour
 	{
 		bool c;
 		c = true;
-		if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) != 3)
+		if (PlayerPrefs.GetInt("ITEMS_0" + this.id) != 3)
 		{
-			if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) == 1)
+			if (PlayerPrefs.GetInt("ITEMS_0" + this.id) == 1)
 			{
 				if (varS.NIVEL_PRIMARY >= this.id * 4)
 				{
@@ -35,7 +34,7 @@ public class bussine_new : MonoBehaviour
 					this.nuevo = false;
 				}
 			}
-			if (PlayerPrefs.GetInt(RuntimeServices.op_Addition("ITEMS_0", this.id)) == 2)
+			if (PlayerPrefs.GetInt("ITEMS_0" + this.id) == 2)
 			{
 				if (varS.NIVEL_PRIMARY >= this.id * 4 + 36)
 				{

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -49,7 +48,7 @@ public class Mejoras_invest : MonoBehaviour
 	{
 		sprites = new SpriteCollection("investments");
 		GO_padre = GameObject.Find("Menu_Invest");
-		((SpriteRenderer)this.GO_icono.GetComponent(typeof(SpriteRenderer))).sprite = this.sprites.GetSprite(RuntimeServices.op_Addition("investments_", this.id - 1));
+		((SpriteRenderer)this.GO_icono.GetComponent(typeof(SpriteRenderer))).sprite = this.sprites.GetSprite("investments_" + (this.id - 1));
 		this.cargarvalores_static();
 		varS.TX_N_PAS = BD.Convertir_numero(input_adapter.valor_pass, 0);
 		this.posicionreal = this.transform.position;
@@ -72,7 +71,7 @@ public class Mejoras_invest : MonoBehaviour
 			}
             if (this.compra == verdadero)
 			{
-				Debug.Log(RuntimeServices.op_Addition("Compra", id));
+				Debug.Log("Compra" + id);
 				this.Comprar_mejora();
 				this.compra = false;
 			}
@@ -96,7 +95,7 @@ public class Mejoras_invest : MonoBehaviour
 			sound.sonido(6);
 			if (evento_logros.M_INV == this.id) evento_logros.logrado(2);
 			this.NIVEL++;
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("NIVEL_INVEST_", this.id), this.NIVEL);
+			PlayerPrefs.SetInt("NIVEL_INVEST_" + this.id, this.NIVEL);
 			input_adapter.marcador(this.COSTE * -1);
 			input_adapter.valor_pass += this.VALOR * varS.M_BONUS;
 			varS.TX_N_PAS = BD.Convertir_numero(input_adapter.valor_pass, 0);
@@ -109,7 +108,7 @@ public class Mejoras_invest : MonoBehaviour
 
 	public virtual void cargarvalores_static()
 	{
-		this.NIVEL = PlayerPrefs.GetInt(RuntimeServices.op_Addition("NIVEL_INVEST_", this.id));
+		this.NIVEL = PlayerPrefs.GetInt("NIVEL_INVEST_" + this.id);
 		this.COSTE = BD.I_Coste(this.id, this.NIVEL);
 		this.VALOR = BD.I_Valor(this.id);
 		this.cargarvalores();
@@ -117,7 +116,7 @@ public class Mejoras_invest : MonoBehaviour
 
 	public virtual void cargarvalores()
 	{
-		((TextMesh)this.GO_unidad.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("Level:", this.NIVEL);
+		((TextMesh)this.GO_unidad.GetComponent(typeof(TextMesh))).text = "Level:" + this.NIVEL;
 		var textpedazos = BD.I_nombre(this.id).Split(new [] {';'});
 		if (textpedazos.Length == 1) ((TextMesh)this.GO_nombre[1].GetComponent(typeof(TextMesh))).text = textpedazos[0];
 		if (textpedazos.Length == 2)
@@ -126,8 +125,8 @@ public class Mejoras_invest : MonoBehaviour
 			((TextMesh)this.GO_nombre[1].GetComponent(typeof(TextMesh))).text = textpedazos[1];
 		}
         ((TextMesh)this.GO_coste.GetComponent(typeof(TextMesh))).text = BD.Convertir_numero(this.COSTE, 0);
-		((TextMesh)this.GO_valor.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", BD.Convertir_numero(this.VALOR, 0)), string.Empty);
-		((TextMesh)this.GO_current.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("Total:", BD.Convertir_numero(this.VALOR * this.NIVEL, 0));
+		((TextMesh)this.GO_valor.GetComponent(typeof(TextMesh))).text = "+" + BD.Convertir_numero(this.VALOR, 0);
+		((TextMesh)this.GO_current.GetComponent(typeof(TextMesh))).text = "Total:" + BD.Convertir_numero(this.VALOR * this.NIVEL, 0);
 	}
 
 	public virtual IEnumerator entrar()
@@ -419,65 +418,65 @@ public class Player_edit : MonoBehaviour
 		this.ray4 = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Physics.Raycast(this.ray4, out this.rayHitInfo4))
 		{
-			this.queHeTocado4 = RuntimeServices.op_Addition(string.Empty, this.rayHitInfo4.collider.gameObject.name);
+			this.queHeTocado4 = string.Empty + this.rayHitInfo4.collider.gameObject.name;
 			string tocado = this.queHeTocado4;
 			if (tocado=="PL_S_M")
 			{
 				this.MI_S = 2;
-				Debug.Log(RuntimeServices.op_Addition("MI_S_", this.MI_S));
+				Debug.Log("MI_S_" + this.MI_S);
 			}
 			else if (tocado=="PL_S_H")
 			{
 				this.MI_S = 1;
-				Debug.Log(RuntimeServices.op_Addition("MI_S_", this.MI_S));
+				Debug.Log("MI_S_" + this.MI_S);
 			}
 			else if (tocado=="PL_C_A")
 			{
 				this.MI_S_C += 1;
 				this.MI_S_C %= this.C_S;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("T_", this.MI_S), "_"), this.MI_S_C));
+				Debug.Log("T_" + this.MI_S + "_" + this.MI_S_C);
 			}
 			else if (tocado=="PL_C_B")
 			{
 				this.MI_S_C -= 1;
 				if (!(this.MI_S_C >= 0)) this.MI_S_C += this.C_S;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("T_", this.MI_S), "_"), this.MI_S_C));
+				Debug.Log("T_" + this.MI_S + "_" + this.MI_S_C);
 			}
 			else if (tocado=="PL_T_A")
 			{
 				this.MI_T_C++;
 				this.MI_T_C %= this.C_T;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("T_", this.MI_S), "_"), this.MI_T_C));
+				Debug.Log("T_" + this.MI_S + "_" + this.MI_T_C);
 			}
 			else if (tocado=="PL_T_B")
 			{
 				this.MI_T_C--;
 				if (this.MI_T_C < 0) this.MI_T_C += this.C_T;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("T_", this.MI_S), "_"), this.MI_T_C));
+				Debug.Log("T_" + this.MI_S + "_" + this.MI_T_C);
 			}
 			else if (tocado=="PL_P_D")
 			{
 				this.MI_P++;
 				this.MI_P %= this.F_P;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P_", this.MI_P), "_"), this.MI_P_C));
+				Debug.Log("P_" + this.MI_P + "_" + this.MI_P_C);
 			}
 			else if (tocado=="PL_P_I")
 			{
 				this.MI_P--;
 				if (this.MI_P < 0) this.MI_P += this.F_P;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P_", this.MI_P), "_"), this.MI_P_C));
+				Debug.Log("P_" + this.MI_P + "_" + this.MI_P_C);
 			}
 			else if (tocado=="PL_P_A")
 			{
 				this.MI_P_C++;
 				this.MI_P_C %= this.C_P;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P_", this.MI_P), "_"), this.MI_P_C));
+				Debug.Log("P_" + this.MI_P + "_" + this.MI_P_C);
 			}
 			else if (tocado=="PL_P_B")
 			{
 				this.MI_P_C--;
 				if (this.MI_P_C < 0) this.MI_P_C += this.C_P;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("P_", this.MI_P), "_"), this.MI_P_C));
+				Debug.Log("P_" + this.MI_P + "_" + this.MI_P_C);
 			}
 			else if (tocado=="GUARDAR") Debug.Log("GUARDAR");
 			this.CARGARPLAYER();
@@ -558,7 +557,7 @@ public class Ruleta : MonoBehaviour
 	public virtual void Update()
 	{
 		if (Ruleta.ruletear) this.girar();
-		this.Ticket_text.text = RuntimeServices.op_Addition("TICKET:", varS.TICKET);
+		this.Ticket_text.text = "TICKET:" + varS.TICKET;
 	}
 
 	public virtual void girar()
@@ -624,7 +623,7 @@ public class Ruleta : MonoBehaviour
 			Ruleta.ganas = (float) (varS.VALORMEDIO * 2500);
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
-			this.aviso_js_TEMP.number = RuntimeServices.op_Addition("+", BD.Convertir_numero(Ruleta.ganas, 0));
+			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
 		}
 		else if (sector==2)
 		{
@@ -633,7 +632,7 @@ public class Ruleta : MonoBehaviour
 			Ruleta.ganas = (float) (varS.VALORMEDIO * 500);
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
-			this.aviso_js_TEMP.number = RuntimeServices.op_Addition("+", BD.Convertir_numero(Ruleta.ganas, 0));
+			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
 		}
 		else if (sector==3)
 		{
@@ -650,7 +649,7 @@ public class Ruleta : MonoBehaviour
 			Ruleta.ganas = (float) (varS.VALORMEDIO * 1500);
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
-			this.aviso_js_TEMP.number = RuntimeServices.op_Addition("+", BD.Convertir_numero(Ruleta.ganas, 0));
+			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
 		}
 		else if (sector==5)
 		{
@@ -659,7 +658,7 @@ public class Ruleta : MonoBehaviour
 			Ruleta.ganas = (float) (varS.VALORMEDIO * 250);
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
-			this.aviso_js_TEMP.number = RuntimeServices.op_Addition("+", BD.Convertir_numero(Ruleta.ganas, 0));
+			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
 		}
 		else if (sector==6)
 		{
@@ -676,7 +675,7 @@ public class Ruleta : MonoBehaviour
 			Ruleta.ganas = (float) (varS.VALORMEDIO * 1000);
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
-			this.aviso_js_TEMP.number = RuntimeServices.op_Addition("+", BD.Convertir_numero(Ruleta.ganas, 0));
+			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
 		}
 		else if (sector==8)
 		{

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class estadisticas : MonoBehaviour {
@@ -66,19 +65,19 @@ public class estadisticas : MonoBehaviour {
 	{
 		for (int i = 0; i < estasdisticas.length; i++) {
 			if (i < 4) {
-				(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(estasdisticas[i], " "), UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("STATS_0", i)).ToString("n0")), string.Empty);
+				(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = estasdisticas[i] + " " + UnityEngine.PlayerPrefs.GetInt("STATS_0" + i).ToString("n0");
 			}			else {
 				if (i == 4) {
-					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(estasdisticas[i], " "), BD.Convertir_numero(UnityEngine.PlayerPrefs.GetFloat(RuntimeServices.op_Addition("STATS_0", i)), 0)), string.Empty);
+					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = estasdisticas[i] + " " + BD.Convertir_numero(UnityEngine.PlayerPrefs.GetFloat("STATS_0" + i), 0);
 				}
 				if (i == 5) {
-					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(estasdisticas[i], " "), segundero(UnityEngine.PlayerPrefs.GetInt("TIMER")));
+					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = estasdisticas[i] + " " + segundero(UnityEngine.PlayerPrefs.GetInt("TIMER"));
 				}
 				if (i == 6) {
-					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(estasdisticas[i], " "), segundero(UnityEngine.PlayerPrefs.GetInt("TIMER") + UnityEngine.PlayerPrefs.GetInt("TOTAL_TIMER")));
+					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = estasdisticas[i] + " " + segundero(UnityEngine.PlayerPrefs.GetInt("TIMER") + UnityEngine.PlayerPrefs.GetInt("TOTAL_TIMER"));
 				}
 				if (i == 7) {
-					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(estasdisticas[i], " "), UnityEngine.PlayerPrefs.GetInt("FINAL")), " BONUS "), (UnityEngine.PlayerPrefs.GetInt("FINAL") * 10)), "%");
+					(text[i].GetComponent(typeof(TextMesh)) as TextMesh).text = estasdisticas[i] + " " + UnityEngine.PlayerPrefs.GetInt("FINAL") + " BONUS " + (UnityEngine.PlayerPrefs.GetInt("FINAL") * 10) + "%";
 				}
 			}
 		}
@@ -90,7 +89,7 @@ public class estadisticas : MonoBehaviour {
 	}
 	public static void UPDATE_STATS(int id, float valor, string Funcion)
 	{
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition("UPDATE_STATS!", id));
+		UnityEngine.Debug.Log("UPDATE_STATS!" + id);
 		if (id == 0) {
 			UnityEngine.Debug.Log("Click!");
 			evento_logros.logrado(1);
@@ -100,15 +99,15 @@ public class estadisticas : MonoBehaviour {
 		}
 		if (id < 4) {
 			if (Funcion == "ADD") {
-				UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("STATS_0", id), (int)(UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("STATS_0", id)) + valor));
+				UnityEngine.PlayerPrefs.SetInt("STATS_0" + id, (int)(UnityEngine.PlayerPrefs.GetInt("STATS_0" + id) + valor));
 			}			if (Funcion == "NEW") {
-				UnityEngine.PlayerPrefs.SetInt(RuntimeServices.op_Addition("STATS_0", id), (int)valor);
+				UnityEngine.PlayerPrefs.SetInt("STATS_0" + id, (int)valor);
 			}
 		}		else {
 			if (Funcion == "ADD") {
-				UnityEngine.PlayerPrefs.SetFloat(RuntimeServices.op_Addition("STATS_0", id), UnityEngine.PlayerPrefs.GetFloat(RuntimeServices.op_Addition("STATS_0", id)) + valor);
+				UnityEngine.PlayerPrefs.SetFloat("STATS_0" + id, UnityEngine.PlayerPrefs.GetFloat("STATS_0" + id) + valor);
 			}			if (Funcion == "NEW") {
-				UnityEngine.PlayerPrefs.SetFloat(RuntimeServices.op_Addition("STATS_0", id), valor);
+				UnityEngine.PlayerPrefs.SetFloat("STATS_0" + id, valor);
 			}
 		}
 	}

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -78,8 +77,8 @@ public class evento_logros : MonoBehaviour {
 		if (tipo != 0) {
 			if (tipo != oldtipo) {
 				if (tipo == 2) {
-					UnityEngine.Debug.Log(RuntimeServices.op_Addition("M_INV", M_INV));
-                    (Go_icono.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = sprites.GetSprite(RuntimeServices.op_Addition("investments_", (M_INV - 1)));
+					UnityEngine.Debug.Log("M_INV" + M_INV);
+                    (Go_icono.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = sprites.GetSprite("investments_" + (M_INV - 1));
                 }				
 				else {
 					(Go_icono.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer).sprite = AllSprite[tipo - 1];
@@ -87,9 +86,9 @@ public class evento_logros : MonoBehaviour {
 				oldtipo = tipo;
 			}
 			if (tipo == 4) {
-				(Go_TEXT.GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(47 + tipo), string.Empty), BD.nivel(UnityEngine.PlayerPrefs.GetInt("P_LOGROS"))), " "), BD.GET_IDIOM(52 + tipo));
+				(Go_TEXT.GetComponent(typeof(TextMesh)) as TextMesh).text = BD.GET_IDIOM(47 + tipo) + BD.nivel(UnityEngine.PlayerPrefs.GetInt("P_LOGROS")) + " " + BD.GET_IDIOM(52 + tipo);
 			}			else {
-				(Go_TEXT.GetComponent(typeof(TextMesh)) as TextMesh).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(BD.GET_IDIOM(47 + tipo), " "), UnityEngine.PlayerPrefs.GetInt("P_LOGROS")), " "), BD.GET_IDIOM(52 + tipo));
+				(Go_TEXT.GetComponent(typeof(TextMesh)) as TextMesh).text = BD.GET_IDIOM(47 + tipo) + " " + UnityEngine.PlayerPrefs.GetInt("P_LOGROS") + " " + BD.GET_IDIOM(52 + tipo);
 			}
 		}
 	}
@@ -158,7 +157,7 @@ public class evento_logros : MonoBehaviour {
 			}
 		}		else {
 			float resto = (id - 5) % 4;
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("TIPO", resto));
+			UnityEngine.Debug.Log("TIPO" + resto);
 			float opcion = resto;
 			if (opcion == 1) {
 				tipo = 1;
@@ -193,7 +192,7 @@ public class evento_logros : MonoBehaviour {
 			return UnityEngine.PlayerPrefs.GetInt("INV_LOGROS");
 		}
 		for (int i = 1; i <= 20; i++) {
-			if (UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition("NIVEL_INVEST_", i)) <= 2) {
+			if (UnityEngine.PlayerPrefs.GetInt("NIVEL_INVEST_" + i) <= 2) {
 				UnityEngine.PlayerPrefs.SetInt("INV_LOGROS", i);
 				return i;
 			}
