@@ -9,7 +9,7 @@
     public virtual new void Start(){
     }
     public virtual new void Update(){
-        if (varS.WINNER != 0) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!(count >= 1)) {
             count += 0.045F;
             this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(0f, -1.5f, -2.5f), new UnityEngine.Vector3(0f, 0f, -2.5f), count);
@@ -18,7 +18,7 @@
         if (eliminar) {
             count = 0;
             eliminar = false;
-            UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
         }
     }
 }

@@ -30,7 +30,7 @@
         if (count > 0.4F) {
             input_adapter.favores(1);
             sound.sonido(3);
-            UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
         }
     }
 }

@@ -18,12 +18,12 @@
     }
     public virtual new void Start(){
         nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_09");
-        sprites = (SpriteCollection)new SpriteCollection("graficos");
+        sprites = new SpriteCollection("graficos");
         miposs = this.transform.position;
-        ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("m_0" + nivel + "_01");
+        ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite("m_0" + nivel + "_01");
     }
     public virtual new void Update(){
-        if (varS.WINNER != 0) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!evento_b) {
             if (abrir) StartCoroutine_Auto(abrir_maletin());
             else if (!(count2 >= 1)) {
@@ -37,12 +37,12 @@
         if (!(count4 >= 1)) {
             if (count4 == 0) {
                 input_adapter.array_id = n;
-                UnityEngine.Object.Instantiate((UnityEngine.Object)Promo_Ads, new UnityEngine.Vector3(0, -1f, -2.5F), UnityEngine.Quaternion.Euler(0, 0, 0));
+                UnityEngine.Object.Instantiate(Promo_Ads, new UnityEngine.Vector3(0, -1f, -2.5F), UnityEngine.Quaternion.Euler(0, 0, 0));
             }
             count4 += 0.035F;
             this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(0f, 0f, 0f), new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y - 5, this.transform.position.z), count4);
         }
-        else UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        else UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual System.Collections.IEnumerator abrir_maletin(){
         if (!(count3 >= 1)) {
@@ -51,7 +51,7 @@
             this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(16, 16, 16), count3);
         }
         else {
-            ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("m_0" + nivel + "_02");
+            ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite("m_0" + nivel + "_02");
             yield return new UnityEngine.WaitForSeconds(0.5F);
             if (abrir) {
                 abrir = false;

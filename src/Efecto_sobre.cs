@@ -24,9 +24,9 @@
     public virtual new void Start(){
         nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_07");
         miposs = this.transform.position;
-        sprites = (SpriteCollection)new SpriteCollection("graficos");
-        if (nivel == 2) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("s_01_10");
-        if (nivel == 3) ((UnityEngine.SpriteRenderer)(UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = (UnityEngine.Sprite)sprites.GetSprite("s_01_11");
+        sprites = new SpriteCollection("graficos");
+        if (nivel == 2) ((UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite("s_01_10");
+        if (nivel == 3) ((UnityEngine.SpriteRenderer)Marca.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite("s_01_11");
     }
     public virtual System.Collections.IEnumerator aletear(){
         if (!sonado) {
@@ -37,7 +37,7 @@
         }
     }
     public virtual new void Update(){
-        if (varS.WINNER != 0) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!evento_b) {
             if (abrir) abrir_sobre();
             else {
@@ -77,12 +77,12 @@
         if (!(count4 >= 1)) {
             if (count4 == 0) {
                 input_adapter.array_id = lanzarevento;
-                UnityEngine.Object.Instantiate((UnityEngine.Object)Concurso, new UnityEngine.Vector3(0, -1f, -2.5F), UnityEngine.Quaternion.Euler(0, 0, 0));
+                UnityEngine.Object.Instantiate(Concurso, new UnityEngine.Vector3(0, -1f, -2.5F), UnityEngine.Quaternion.Euler(0, 0, 0));
             }
             count4 += 0.035F;
             this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(0f, 0f, 0f), new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y - 5, this.transform.position.z), count4);
         }
-        else UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        else UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual void  abrir_sobre(){
         animator.SetBool("abrir", true);
@@ -99,17 +99,17 @@
         evento_b = true;
         if (evento_activo) {
             if (UnityEngine.Random.Range(1,50) % 3 == 0) lanzarevento = 3;
-            else estallarymonedas((float)UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
+            else estallarymonedas(UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
         }
         else {
             if (UnityEngine.Random.Range(1,99) % 2 == 0) lanzarevento = UnityEngine.Random.Range(1,5);
-            else estallarymonedas((float)UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
+            else estallarymonedas(UnityEngine.Random.Range(3, UnityEngine.Random.Range(10, UnityEngine.Random.Range(20, 40))));
         }
     }
     public virtual void  estallarymonedas(float multi){
         UnityEngine.Debug.Log("estallarymonedas " + multi);
         evento_sobre.abrir_sobre = true;
-        Particulas.Emitir((int) multi, (float)(varS.VALORMEDIO*multi));
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        Particulas.Emitir((int) multi, varS.VALORMEDIO*multi);
+        UnityEngine.Object.Destroy(this.gameObject);
     }
 }

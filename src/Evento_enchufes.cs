@@ -17,14 +17,14 @@
             ran = UnityEngine.Random.Range(-2, -4);
             if (ran > -2.5) fondo = 10.1F;
             else fondo = 8;
-            UnityEngine.Object.Instantiate((UnityEngine.Object)enchufes, new UnityEngine.Vector3(3.75f, ran, fondo), UnityEngine.Quaternion.Euler(0, 0, 0));
+            UnityEngine.Object.Instantiate(enchufes, new UnityEngine.Vector3(3.75f, ran, fondo), UnityEngine.Quaternion.Euler(0, 0, 0));
             enchufes_in = false;
             abrir_enchufes = true;
         }
     }
     public virtual System.Collections.IEnumerator detonar_enchufes(){
         abrir_enchufes = false;
-        yield return new UnityEngine.WaitForSeconds((float)UnityEngine.Random.Range(25, 50));
+        yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(25, 50));
         enchufes_in = true;
     }
 }

@@ -16,12 +16,12 @@
         if (maletin_in == temp_bool_literal) {
             maletin_in = false;
             input_adapter.array_id_maletin = UnityEngine.Random.Range(6,8);
-            UnityEngine.Object.Instantiate((UnityEngine.Object)maletin, new UnityEngine.Vector3(-3.75f, -3.25f, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
+            UnityEngine.Object.Instantiate(maletin, new UnityEngine.Vector3(-3.75f, -3.25f, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
         }
     }
     public virtual System.Collections.IEnumerator detonar_maletin(){
         abrir_maletin = false;
-        yield return new UnityEngine.WaitForSeconds((float)UnityEngine.Random.Range(25, 45));
+        yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(25, 45));
         maletin_in = true;
     }
 }

@@ -62,7 +62,7 @@ public class anim_logros : MonoBehaviour
 		{
 			transform.localScale = new Vector3(scalado, scalado, 1f);
 			time_LAPSUS += Time.deltaTime;
-			if (time_LAPSUS >= (float)0.15)
+			if (time_LAPSUS >= 0.15f)
 			{
 				count++;
 				int tipoActual = tipo;
@@ -89,8 +89,8 @@ public class anim_logros : MonoBehaviour
 		float paso = 1f;
 		while (paso <= 10)
 		{
-			transform.localScale = Vector3.Lerp(new Vector3(5f, 5f, 1f), new Vector3(scalado, scalado, 1f), (float)paso / (float)10);
-			yield return new WaitForSeconds((float)0.04);
+			transform.localScale = Vector3.Lerp(new Vector3(5f, 5f, 1f), new Vector3(scalado, scalado, 1f), paso / 10);
+			yield return new WaitForSeconds(0.04f);
 			paso += 1;
 		}
 		if (tipo > 5)

@@ -64,13 +64,13 @@ public class escenario_medallas : MonoBehaviour
 
 	public virtual void crearmedallas(int i)
 	{
-		Go_medallas[tipo(i)].transform.localScale = new Vector3((float)1.5, (float)1.5, (float)1);
+		Go_medallas[tipo(i)].transform.localScale = new Vector3(1.5f, 1.5f, 1f);
 		((SpriteRenderer)Go_medallas[tipo(i)].GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("medalla_" + i);
 	}
 
 	public virtual void crearmedalla(int i)
 	{
-		Go_medallas[tipo(i)].transform.localScale = new Vector3((float)0, (float)0, (float)1);
+		Go_medallas[tipo(i)].transform.localScale = new Vector3(0f, 0f, 1f);
 		((SpriteRenderer)Go_medallas[tipo(i)].GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("medalla_" + i);
 		this.anim_logros = (anim_logros)Go_medallas[tipo(i)].GetComponent("anim_logros");
 		this.anim_logros.a_play = true;

@@ -23,7 +23,7 @@ public class top_php : MonoBehaviour
 	public virtual void Start()
 	{
 		URL = "http://ranking.example/";
-		if (RuntimeServices.EqualityOperator(PlayerPrefs.GetInt("ID_BD"), null) || PlayerPrefs.GetInt("ID_BD") == (int)0)
+		if (RuntimeServices.EqualityOperator(PlayerPrefs.GetInt("ID_BD"), null) || PlayerPrefs.GetInt("ID_BD") == 0)
 			StartCoroutine_Auto(this.newuser());
 		else
 			StartCoroutine_Auto(guardarranking());

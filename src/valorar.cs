@@ -33,24 +33,24 @@ public class valorar : MonoBehaviour
 
 	public static IEnumerator state()
 	{
-		if (PlayerPrefs.GetInt("VALORAR") != (int)0)
+		if (PlayerPrefs.GetInt("VALORAR") != 0)
 		{
-			if (PlayerPrefs.GetInt("TWITTER") != (int)0)
+			if (PlayerPrefs.GetInt("TWITTER") != 0)
 				txt_aviso.text = string.Empty;
 			txt2.text = string.Empty;
 			txt.text = string.Empty;
 		}
 		if (PlayerPrefs.GetInt("VALORAR") == (int)1)
 		{
-			yield return new WaitForSeconds((float)2.5);
+			yield return new WaitForSeconds(2.5f);
 			input_adapter.crearfavores_static(new Vector3(0f, 0f, 0f  ));
-			yield return new WaitForSeconds((float)0.25);
+			yield return new WaitForSeconds(0.25f);
 			input_adapter.crearfavores_static(new Vector3(0f, 0f, 0f  ));
-			yield return new WaitForSeconds((float)0.25);
+			yield return new WaitForSeconds(0.25f);
 			input_adapter.crearfavores_static(new Vector3(0f, 0f, 0f  ));
-			yield return new WaitForSeconds((float)0.25);
+			yield return new WaitForSeconds(0.25f);
 			input_adapter.crearfavores_static(new Vector3(0f, 0f, 0f  ));
-			yield return new WaitForSeconds((float)0.25);
+			yield return new WaitForSeconds(0.25f);
 			input_adapter.crearfavores_static(new Vector3(0f, 0f, 0f  ));
 			PlayerPrefs.SetInt("VALORAR", 2);
 		}

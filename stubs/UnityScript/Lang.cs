@@ -26,6 +26,5 @@ namespace UnityScript.Lang
 	{
 		public static int parseInt(string value) { return int.Parse(value, CultureInfo.InvariantCulture); }
 		public static float parseFloat(int value) { return value; }
-		public static float parseFloat(float value) { return value; }
 	}
 }

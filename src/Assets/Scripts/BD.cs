@@ -432,8 +432,7 @@ public class BD : MonoBehaviour {
 	
 	public static string GET_IDIOM(int id){
 		if (!(cargaidiomas)) LOAD_IDIOM();
-		object tmp = Idiomas[id];
-		return ((string )(((string )(tmp) )));
+		return (string)Idiomas[id];
 	}
 	
 	public static void changebonus(bool boo){
@@ -472,7 +471,7 @@ public class BD : MonoBehaviour {
 		num = Mathf.Floor(Mathf.Log(Mathf.Abs(n))/Mathf.Log(1000));
 		if(num < 8)
 				return false;
-				return  1==1;
+				return true;
 
 		}
 	
@@ -983,16 +982,13 @@ public  void SAVE_BD(){
 	
 	public static  string getnombre1(int a){
 		 	eventocargado=a;
-			object tmp=cartas1[a];
-		 	return((string)(((string)(tmp) )));
+			return (string)cartas1[a];
 	}			
 	public static  string getnombre2(int a){
-			object tmp=cartas2[a];
-			return((string)(((string)(tmp) )));
+			return (string)cartas2[a];
 			}
 	public static  string getdescripcion(int a){
-			object tmp=cartas3[a];
-		return((string)(((string)(tmp) )));
+			return (string)cartas3[a];
 	}
 	
 	public static  string getvalor_X(int a){
@@ -1011,7 +1007,7 @@ public  void SAVE_BD(){
 	}
 	
 	public static  string getvalor_R(int a){
-		return("-"+Convertir_numero((float)(UnityBuiltins.parseInt(""+cartas4[a])*varS.VALORMEDIO),0));
+		return("-"+Convertir_numero(UnityBuiltins.parseInt(""+cartas4[a])*varS.VALORMEDIO,0));
 	}
 
 	public static  int getvalor_S_INT(int a){
@@ -1043,8 +1039,7 @@ public  void SAVE_BD(){
 	}
 	
 	public static string I_nombre(int a){
-		object tmp=invest1[a];
-		return((string)(((string)(tmp) )));
+		return (string)invest1[a];
 	}
 
 	public static float I_Coste(int a,int nivel){

@@ -620,7 +620,7 @@ public class Ruleta : MonoBehaviour
 		{
 			sound.sonido(16);
 			Ruleta.multi = 50;
-			Ruleta.ganas = (float) (varS.VALORMEDIO * 2500);
+			Ruleta.ganas = varS.VALORMEDIO * 2500;
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
 			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
@@ -629,7 +629,7 @@ public class Ruleta : MonoBehaviour
 		{
 			sound.sonido(16);
 			Ruleta.multi = 15;
-			Ruleta.ganas = (float) (varS.VALORMEDIO * 500);
+			Ruleta.ganas = varS.VALORMEDIO * 500;
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
 			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
@@ -646,7 +646,7 @@ public class Ruleta : MonoBehaviour
 		{
 			sound.sonido(16);
 			Ruleta.multi = 35;
-			Ruleta.ganas = (float) (varS.VALORMEDIO * 1500);
+			Ruleta.ganas = varS.VALORMEDIO * 1500;
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
 			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
@@ -655,7 +655,7 @@ public class Ruleta : MonoBehaviour
 		{
 			sound.sonido(16);
 			Ruleta.multi = 10;
-			Ruleta.ganas = (float) (varS.VALORMEDIO * 250);
+			Ruleta.ganas = varS.VALORMEDIO * 250;
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
 			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);
@@ -672,7 +672,7 @@ public class Ruleta : MonoBehaviour
 		{
 			sound.sonido(16);
 			Ruleta.multi = 25;
-			Ruleta.ganas = (float) (varS.VALORMEDIO * 1000);
+			Ruleta.ganas = varS.VALORMEDIO * 1000;
 			Ruleta.Go_premio_TEMP = (GameObject) UnityEngine.Object.Instantiate(this.Go_premio[1], new Vector3(7, 0, 0), Quaternion.Euler(0, 0, 0));
 			this.aviso_js_TEMP = (aviso_js) Ruleta.Go_premio_TEMP.GetComponent("aviso_js");
 			this.aviso_js_TEMP.number = "+" + BD.Convertir_numero(Ruleta.ganas, 0);

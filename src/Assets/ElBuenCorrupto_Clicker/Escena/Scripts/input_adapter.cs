@@ -521,7 +521,7 @@ public class input_adapter : MonoBehaviour
 				{
 					Mio_admob.banner = true;
 					sound.STATE_SOUND = 3;
-					float lerpto = UnityEngine.Mathf.Lerp(7f, 0f, UnityScript.Lang.UnityBuiltins.parseFloat(count / 10));
+					float lerpto = UnityEngine.Mathf.Lerp(7f, 0f, count / 10);
 					UnityEngine.Vector3 pos = this.GO_MENU.transform.position;
 					pos.x = lerpto;
 					this.GO_MENU.transform.position = pos;
@@ -534,7 +534,7 @@ public class input_adapter : MonoBehaviour
 					Mio_admob.banner = false;
 				}
 				sound.STATE_SOUND = 1;
-				float lerpto2 = UnityEngine.Mathf.Lerp(0f, 7f, UnityScript.Lang.UnityBuiltins.parseFloat(count / 10));
+				float lerpto2 = UnityEngine.Mathf.Lerp(0f, 7f, count / 10);
 				UnityEngine.Vector3 pos2 = this.GO_MENU.transform.position;
 				pos2.x = lerpto2;
 				this.GO_MENU.transform.position = pos2;
@@ -692,8 +692,8 @@ public class input_adapter : MonoBehaviour
 		if (array_id == 3)
 		{
 			UnityEngine.Debug.Log("!!!!º!!!" + BD.getvalor_X_INT(BD.eventocargado));
-			UnityEngine.Debug.Log("!!!!º2+!!!" + UnityScript.Lang.UnityBuiltins.parseFloat(BD.getvalor_X_INT(BD.eventocargado) * varS.VALORMEDIO));
-			particulas_out.Emitir(BD.getvalor_X_INT(BD.eventocargado), UnityScript.Lang.UnityBuiltins.parseFloat(BD.getvalor_X_INT(BD.eventocargado) * varS.VALORMEDIO));
+			UnityEngine.Debug.Log("!!!!º2+!!!" + BD.getvalor_X_INT(BD.eventocargado) * varS.VALORMEDIO);
+			particulas_out.Emitir(BD.getvalor_X_INT(BD.eventocargado), BD.getvalor_X_INT(BD.eventocargado) * varS.VALORMEDIO);
 			Efecto_carta.eliminar = true;
 			evento_sobre.abrir_sobre = true;
 		}
