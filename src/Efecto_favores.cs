@@ -19,12 +19,10 @@
         this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(1.40F, 1.40F, 1), (count / 5));
         if (count == random2) random *= -1;
         if (!(count >= 0.2F)) {
-            float temp0 = UnityEngine.Mathf.Lerp(this.transform.position.x - 0.10F, this.transform.position.x + 0.10F, (UnityEngine.Mathf.PingPong((UnityEngine.Time.time * (random3 * 10)), 0.2F) / 0.2F));
-            UnityEngine.Vector3 temp1 = this.transform.position;
-            float temp3;
-            float temp2_0 = temp1.x = temp3 = temp0;
-            UnityEngine.Vector3 temp5;
-            this.transform.position = temp5 = temp1;
+            float x = UnityEngine.Mathf.Lerp(this.transform.position.x - 0.10F, this.transform.position.x + 0.10F, (UnityEngine.Mathf.PingPong((UnityEngine.Time.time * (random3 * 10)), 0.2F) / 0.2F));
+            UnityEngine.Vector3 posicion = this.transform.position;
+            posicion.x = x;
+            this.transform.position = posicion;
         }
         this.transform.position = UnityEngine.Vector3.Lerp(new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), new UnityEngine.Vector3(destino.transform.position.x, destino.transform.position.y, miposs.z), (count / 2));
         if (count > 0.4F) {

@@ -48,26 +48,19 @@
                 }
                 else {
                     float y = this.transform.position.y + UnityEngine.Mathf.Lerp(-0.02F, 0.02F, (UnityEngine.Mathf.PingPong(UnityEngine.Time.time, 1) / 1));
-                    UnityEngine.Vector3 temp0 = this.transform.position;
-                    float temp2;
-                    float temp1_0 = temp0.y = y;
-                    UnityEngine.Vector3 temp4;
-                    this.transform.position = temp4 = temp0;
+                    UnityEngine.Vector3 posicion = this.transform.position;
+                    posicion.y = y;
+                    this.transform.position = posicion;
                     count += 1;
-                    float x;
-                    UnityEngine.Vector3 temp6;
                     if (count % 300 == 0) {
-                        temp2 = this.transform.localScale.x * -1;
-                        UnityEngine.Vector3 temp3 = this.transform.localScale;
-                        temp3.x = x = temp2;
-                        this.transform.localScale = temp6 = temp3;
+                        UnityEngine.Vector3 escala = this.transform.localScale;
+                        escala.x = this.transform.localScale.x * -1;
+                        this.transform.localScale = escala;
                     }
-                    float temp7 = UnityEngine.Mathf.Lerp(2.5F, -2.5F, (UnityEngine.Mathf.PingPong((count / 300), 1)));
-                    UnityEngine.Vector3 temp8 = this.transform.position;
-                    float temp10;
-                    temp8.x = temp10 = temp7;
-                    UnityEngine.Vector3 temp12;
-                    this.transform.position = temp12 = temp8;
+                    float x = UnityEngine.Mathf.Lerp(2.5F, -2.5F, (UnityEngine.Mathf.PingPong((count / 300), 1)));
+                    posicion = this.transform.position;
+                    posicion.x = x;
+                    this.transform.position = posicion;
                 }
             }
         }

@@ -38,8 +38,7 @@
         if (varS.ITEMS_12 != 0) ((UnityEngine.SpriteRenderer)objetos[11].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite(varS.ITEMS_12.ToString("D2") + "_12");
     }
     public virtual new void Update(){
-        bool temp_bool_literal = true;
-        if (reset == temp_bool_literal) {
+        if (reset) {
             int i = 1;
             while (i<13) {
                 if (i != 7 && i != 9 && i != 10 && i != 13) {

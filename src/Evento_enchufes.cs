@@ -11,9 +11,8 @@
         abrir_enchufes = true;
     }
     public virtual new void Update(){
-        bool temp_bool_literal = true;
         if (abrir_enchufes) StartCoroutine_Auto(detonar_enchufes());
-        if (enchufes_in == temp_bool_literal) {
+        if (enchufes_in) {
             ran = UnityEngine.Random.Range(-2, -4);
             if (ran > -2.5) fondo = 10.1F;
             else fondo = 8;

@@ -10,10 +10,9 @@
         abrir_maletin = true;
     }
     public virtual new void Update(){
-        bool temp_bool_literal = true;
         UnityEngine.Debug.Log("abrir_maletin" + abrir_maletin);
         if (abrir_maletin) StartCoroutine_Auto(detonar_maletin());
-        if (maletin_in == temp_bool_literal) {
+        if (maletin_in) {
             maletin_in = false;
             input_adapter.array_id_maletin = UnityEngine.Random.Range(6,8);
             UnityEngine.Object.Instantiate(maletin, new UnityEngine.Vector3(-3.75f, -3.25f, 0), UnityEngine.Quaternion.Euler(0, 0, 0));

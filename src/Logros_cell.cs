@@ -78,10 +78,9 @@ public partial class Logros_cell : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
 		if (id == input_adapter.in_logro)
 		{
-			if (!dentro && listo == b)
+			if (!dentro && listo)
 			{
 				((TextMesh)GO_porcentaje.GetComponent(typeof(TextMesh))).text = String.Empty;
 				dentro = true;
@@ -90,7 +89,7 @@ public partial class Logros_cell : MonoBehaviour
 		}
 		else
 		{
-			if (dentro == b)
+			if (dentro)
 			{
 				listo = false;
 				dentro = false;
@@ -106,7 +105,7 @@ public partial class Logros_cell : MonoBehaviour
 			if (transform.localScale.x > 3) StartCoroutine_Auto(salir());
 			refrescar = true;
 		}
-		else if (refrescar == b)
+		else if (refrescar)
 		{
 			if (PlayerPrefs.GetInt("MEDALLA_" + id) == 0)
 			{

@@ -51,14 +51,13 @@ public class anim_logros : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool cierto = true;
-		if (a_play == cierto)
+		if (a_play)
 		{
 			mover = false;
 			StartCoroutine_Auto(animar());
 			a_play = false;
 		}
-		if (mover == cierto && GetComponent<SpriteRenderer>().sprite != null)
+		if (mover && GetComponent<SpriteRenderer>().sprite != null)
 		{
 			transform.localScale = new Vector3(scalado, scalado, 1f);
 			time_LAPSUS += Time.deltaTime;

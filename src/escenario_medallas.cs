@@ -32,8 +32,7 @@ public class escenario_medallas : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool cierto = true;
-		if (cambios == cierto)
+		if (cambios)
 		{
 			cambios = false;
 			ponermedalla(cambio_id);

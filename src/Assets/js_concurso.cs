@@ -31,12 +31,9 @@ public class js_concurso : MonoBehaviour
 		string[] texto = BD.getdescripcion(tipo).Split(new char[]{";"[0]});
 		if (texto.Length == 1)
 		{
-			int intx = 0;
 			Vector3 pos1 = ((TextMesh)GO_texto_Descripcion[1].GetComponent(typeof(TextMesh))).transform.position;
-			float num;
-			pos1.x = num = intx;
-			Vector3 vector;
-			((TextMesh)GO_texto_Descripcion[1].GetComponent(typeof(TextMesh))).transform.position = vector = pos1;
+			pos1.x = 0;
+			((TextMesh)GO_texto_Descripcion[1].GetComponent(typeof(TextMesh))).transform.position = pos1;
 			((TextMesh)GO_texto_Descripcion[1].GetComponent(typeof(TextMesh))).anchor = TextAnchor.MiddleCenter;
 			((TextMesh)GO_texto_Descripcion[1].GetComponent(typeof(TextMesh))).text = texto[0];
 		}

@@ -47,12 +47,9 @@ public class particulas_out : MonoBehaviour
 	{
 		if (emitir_out)
 		{
-			int alpha = 1;
-			Color color7 = ((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color;
-			float num;
-			color7.a = num = alpha;
-			Color color;
-			((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color = color = color7;
+			Color color = ((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color;
+			color.a = 1;
+			((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color = color;
 			count += 1;
 			if (!(count > 100))
 			{
@@ -81,13 +78,9 @@ public class particulas_out : MonoBehaviour
 	public virtual IEnumerator apagar()
 	{
 		yield return new WaitForSeconds(1);
-		int alpha3;
-		int num2 = alpha3 = 0;
-		Color color9 = ((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color;
-		float num3;
-		color9.a = num3 = alpha3;
-		Color color3;
-		((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color = color3 = color9;
+		Color color = ((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color;
+		color.a = 0;
+		((TextMesh)texto_resta.GetComponent(typeof(TextMesh))).renderer.material.color = color;
 		texto_resta.transform.localScale = new Vector3(0.025f, 0.025f, 0.025f);
 	}
 

@@ -46,11 +46,9 @@ public class sirenafinal : MonoBehaviour
 			{
 				reduc = input_adapter.contador_final / 1000;
 				float num = Mathf.Lerp(-2, -8, reduc);
-				Vector3 vector;
-				GO_ROJO.transform.position = vector = new Vector3(num, GO_ROJO.transform.position.y, GO_ROJO.transform.position.z);
+				GO_ROJO.transform.position = new Vector3(num, GO_ROJO.transform.position.y, GO_ROJO.transform.position.z);
 				num = Mathf.Lerp(2, 8, reduc);
-				Vector3 vector2;
-				GO_AZUL.transform.position = vector2 = new Vector3(num, GO_AZUL.transform.position.y, GO_AZUL.transform.position.z);
+				GO_AZUL.transform.position = new Vector3(num, GO_AZUL.transform.position.y, GO_AZUL.transform.position.z);
 				audio.volume = 1 - reduc / 2;
 				count++;
 				if (count % 2 == 0)

@@ -67,8 +67,7 @@ public class sound : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (run == flag)
+		if (run)
 		{
 			Debug.Log("STATE_SOUND" + STATE_SOUND);
 			if (STATE_SOUND_old != STATE_SOUND)

@@ -54,12 +54,7 @@ public class Toast : MonoBehaviour
 					escenario_medallas.cambios = true;
 					escenario_medallas.cambio_id = i;
 					sound.sonido(24);
-					object logro = BD.logros2[i];
-					if (!(logro is string))
-					{
-						logro = RuntimeServices.Coerce(logro, typeof(string));
-					}
-					Add_msg_id((string)logro);
+					Add_msg_id((string)RuntimeServices.Coerce(BD.logros2[i], typeof(string)));
 					PlayerPrefs.SetInt("MEDALLA_" + i, 1);
 					break;
 				}
@@ -79,39 +74,21 @@ public class Toast : MonoBehaviour
 		{
 			this.StartCoroutine_Auto(this.Mostrar_msg(Toast.orden_msg));
 		}
-		Vector3 position;
-		position = this.transform.position;
-		float y;
-		y = Mathf.Lerp(this.pos_ini, this.pos_fin, this.count) + this.mycamera.transform.position.x;
-		position.x = y;
+		Vector3 position = this.transform.position;
+		position.x = Mathf.Lerp(this.pos_ini, this.pos_fin, this.count) + this.mycamera.transform.position.x;
 		this.transform.position = position;
 	}
 	
 	public static void Add_msg_id(string msg_text)
 	{
-		UnityScript.Lang.Array array;
-		array = Toast.msg;
-		Toast.id_msg = ++Toast.id_msg;
-		array[id_msg - 1] = msg_text;
+		Toast.id_msg++;
+		Toast.msg[id_msg - 1] = msg_text;
 	}
 	
 	public virtual IEnumerator Mostrar_msg(int id)
 	{
 		mostrando = true;
-		object texto;
-		texto = ((object)Toast.msg[id]);
-		TextMesh component;
-		component = ((TextMesh)Toast.GO_TEXT_msg_static.GetComponent(typeof(TextMesh)));
-		object obj;
-		if (!(texto is string))
-		{
-			obj = RuntimeServices.Coerce(texto, typeof(string));
-		}
-		else
-		{
-			obj = texto;
-		}
-		component.text = (string)obj;
+		((TextMesh)Toast.GO_TEXT_msg_static.GetComponent(typeof(TextMesh))).text = (string)RuntimeServices.Coerce(Toast.msg[id], typeof(string));
 		this.pos_ini = 7f;
 		this.pos_fin = 0;
 		this.count = 0;

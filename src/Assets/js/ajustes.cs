@@ -19,13 +19,13 @@ public class ajustes : MonoBehaviour
 	public GameObject Go_IDIOM = null;
 	
 	[NonSerialized]
-	public static bool sound = new bool();
+	public static bool sound;
 	
 	[NonSerialized]
-	public static bool sfx = new bool();
+	public static bool sfx;
 	
 	[NonSerialized]
-	public static bool idiom = new bool();
+	public static bool idiom;
 	
 	public virtual IEnumerator Start()
 	{
@@ -55,9 +55,7 @@ public class ajustes : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool c;
-		c = true;
-		if (ajustes.sound == c)
+		if (ajustes.sound)
 		{
 			if (PlayerPrefs.GetInt("Sonido") == 1)
 			{
@@ -70,7 +68,7 @@ public class ajustes : MonoBehaviour
 			this.changebutton();
 			ajustes.sound = false;
 		}
-		if (ajustes.sfx == c)
+		if (ajustes.sfx)
 		{
 			if (PlayerPrefs.GetInt("SFX") == 1)
 			{
@@ -83,7 +81,7 @@ public class ajustes : MonoBehaviour
 			this.changebutton();
 			ajustes.sfx = false;
 		}
-		if (ajustes.idiom == c)
+		if (ajustes.idiom)
 		{
 			ajustes.Go_IDIOM_TEMP = ((GameObject)(UnityEngine.Object.Instantiate(Go_IDIOM, new Vector3(7, 0, 0), Quaternion.Euler(0f, 0f, 0f))));
 			ajustes.idiom = false;

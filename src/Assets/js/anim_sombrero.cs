@@ -33,21 +33,15 @@ public class anim_sombrero : MonoBehaviour
 		{
 			if (PlayerPrefs.GetInt("ITEMS_13") == 2)
 			{
-				int alpha;
-				alpha = 0;
-				Color color;
-				color = ((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color;
-				color.a = alpha;
+				Color color = ((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color;
+				color.a = 0;
 				((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color = color;
 			}
 			if (this.sombrero == 2)
 			{
-				int alpha2;
-				alpha2 = 1;
-				Color color2;
-				color2 = ((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color;
-				color2.a = alpha2;
-				((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color = color2;
+				Color color = ((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color;
+				color.a = 1;
+				((SpriteRenderer)pelo.gameObject.GetComponent(typeof(SpriteRenderer))).color = color;
 			}
 			this.sombrero = PlayerPrefs.GetInt("ITEMS_13");
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("sombrero_" + this.sombrero.ToString("D2") + "_01");

@@ -58,8 +58,7 @@ public class aviso_ver_final : MonoBehaviour
 	
 	public virtual string segundero(int segundos)
 	{
-		TimeSpan t;
-		t = TimeSpan.FromSeconds(segundos);
+		TimeSpan t = TimeSpan.FromSeconds(segundos);
 		return string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
 	}
 }

@@ -19,8 +19,6 @@ public class bussine_new : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool c;
-		c = true;
 		if (PlayerPrefs.GetInt("ITEMS_0" + this.id) != 3)
 		{
 			if (PlayerPrefs.GetInt("ITEMS_0" + this.id) == 1)
@@ -50,7 +48,7 @@ public class bussine_new : MonoBehaviour
 		{
 			this.nuevo = false;
 		}
-		if (this.nuevo == c)
+		if (this.nuevo)
 		{
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.ico_new;
 		}

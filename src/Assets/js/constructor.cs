@@ -14,8 +14,7 @@ public class constructor : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		int alineaV;
-		alineaV = 3;
+		int alineaV = 3;
 		int alineaH = default(int);
 		for (float Z = 1; Z <= 20; Z += 1)
 		{

@@ -60,23 +60,22 @@ public class Mejoras_invest : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var verdadero = true;
 		if (id == input_adapter.in_invest)
 		{
-			if (!this.dentro && this.listo == verdadero)
+			if (!this.dentro && this.listo)
 			{
 				this.cargarvalores_static();
 				this.dentro = true;
 				StartCoroutine(this.entrar());
 			}
-            if (this.compra == verdadero)
+            if (this.compra)
 			{
 				Debug.Log("Compra" + id);
 				this.Comprar_mejora();
 				this.compra = false;
 			}
 		}
-		else if (this.dentro == verdadero)
+		else if (this.dentro)
 		{
 			this.listo = false;
 			this.dentro = false;
@@ -132,12 +131,8 @@ public class Mejoras_invest : MonoBehaviour
 	public virtual IEnumerator entrar()
 	{
 		float paso = 0;
-		while (true)
+		while (paso <= 10)
 		{
-			if (!(paso <= 10))
-			{
-				break;
-			}
 			yield return new WaitForSeconds(0.001f);
 			float escala = Mathf.Lerp(1.41f, 6.74f, paso / 10);
 			this.transform.localScale = new Vector3(escala, escala, escala);
@@ -158,12 +153,8 @@ public class Mejoras_invest : MonoBehaviour
 	public virtual IEnumerator salir()
 	{
 		float paso = 0;
-		while (true)
+		while (paso <= 10)
 		{
-			if (!(paso <= 10))
-			{
-				break;
-			}
 			yield return new WaitForSeconds(0.001f);
 			float escala = Mathf.Lerp(6.74f, 1.41f, paso / 10);
 			this.transform.localScale = new Vector3(escala, escala, escala);
@@ -237,16 +228,12 @@ public class Menu_adapter : MonoBehaviour
 		}
         if(input_adapter.in_menu==7 && input_adapter.in_edit == 0)
         {
-            float MAX_2 = 0.3f;
-
-            col.a = MAX_2;
+            col.a = 0.3f;
             ((SpriteRenderer)Go_FONDO.GetComponent(typeof(SpriteRenderer))).color = col;
             return;
         }
 
-        float MAX_3 = 0.9f;
-
-        col.a = MAX_3;
+        col.a = 0.9f;
         ((SpriteRenderer)Go_FONDO.GetComponent(typeof(SpriteRenderer))).color = col;
     }
 
@@ -562,8 +549,7 @@ public class Ruleta : MonoBehaviour
 
 	public virtual void girar()
 	{
-		var verdadero = true;
-		if (Ruleta.girar_ruleta == verdadero || !Ruleta.detener)
+		if (Ruleta.girar_ruleta || !Ruleta.detener)
 		{
 			if (!(this.count >= Ruleta.random1)) this.count += 0.6f;
 			else

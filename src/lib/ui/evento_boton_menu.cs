@@ -10,13 +10,12 @@ public class evento_boton_menu : MonoBehaviour {
 	}
 	public void Update()
 	{
-		bool activo = true;
 		if (input_adapter.mostrar_menu) {
 			if (!vueltamenu) {
-				vueltamenu = activo;
+				vueltamenu = true;
 			}
 		}		else {
-			if (!Mio_admob.banner && vueltamenu == activo) {
+			if (!Mio_admob.banner && vueltamenu) {
 				vueltamenu = false;
 			}
 			if (Mio_admob.banner) {
@@ -25,10 +24,10 @@ public class evento_boton_menu : MonoBehaviour {
 					Vector3 posicion = transform.position;
 					posicion.y = altura;
 					transform.position = posicion;
-					banner1 = activo;
+					banner1 = true;
 				}
 			}			else {
-				if (banner1 == activo) {
+				if (banner1) {
 					int altura = 0;
 					Vector3 posicion = transform.position;
 					posicion.y = altura;

@@ -14,11 +14,10 @@ public class evento_sobre : MonoBehaviour {
 	}
 	public void Update()
 	{
-		bool activo = true;
 		if (abrir_sobre) {
 			StartCoroutine_Auto(detonar_sobre());
 		}
-		if (sobre_in == activo) {
+		if (sobre_in) {
 			UnityEngine.Object.Instantiate(Concurso, new Vector3(4, 2, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
 			sobre_in = false;
 		}

@@ -391,7 +391,6 @@ public class input_adapter : MonoBehaviour
 
 	public virtual void titular()
 	{
-		System.Boolean reset = true;
 		if (en_touch_multi != 1)
 		{
 			sound.STATE_SOUND = 2;
@@ -416,7 +415,7 @@ public class input_adapter : MonoBehaviour
 					en_pasivo_multi = 1;
 					en_touch_multi = 1;
 					sound.STATE_SOUND = 1;
-					if (Efecto_sobre.evento_activo == reset)
+					if (Efecto_sobre.evento_activo)
 					{
 						Efecto_sobre.evento_activo = false;
 					}
@@ -1204,8 +1203,7 @@ public class input_adapter : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator ray_both(System.String STR)
 	{
-		System.String active = STR;
-		switch(active)
+		switch(STR)
 		{
 		case "button_ok":
 		{
