@@ -23,39 +23,39 @@ public class input_adapter : MonoBehaviour
 
 	public GameObject GO_TEXT_Evento;
 
-	public static System.Single contador_final;
+	public static float contador_final;
 
 	public GameObject[] GO_aviso;
 
 	public static GameObject GO_aviso_TEMP;
 
-	public static System.String editando;
+	public static string editando;
 
-	public static System.Int32 in_menu;
+	public static int in_menu;
 
-	public static System.Int32 in_invest;
+	public static int in_invest;
 
-	public static System.Int32 in_logro;
+	public static int in_logro;
 
-	public static System.Int32 timemostrarbaner;
+	public static int timemostrarbaner;
 
-	public static System.Int32 in_edit;
+	public static int in_edit;
 
-	public System.Boolean final_fin;
+	public bool final_fin;
 
 	public GameObject GO_MENU;
 
-	public System.Int32 dedos;
+	public int dedos;
 
-	public System.Single count4;
+	public float count4;
 
-	public System.Single MISCORE;
+	public float MISCORE;
 
-	public System.Single timer;
+	public float timer;
 
-	public System.Single timerpasivo;
+	public float timerpasivo;
 
-	public static System.Single count_old;
+	public static float count_old;
 
 	public GameObject moneda;
 
@@ -63,43 +63,43 @@ public class input_adapter : MonoBehaviour
 
 	public efecto_moneda efecto;
 
-	public static System.Single valor_clic;
+	public static float valor_clic;
 
-	public static System.Single valor_pass;
+	public static float valor_pass;
 
-	private System.Single media_s;
+	private float media_s;
 
-	private System.Boolean sacarfin;
+	private bool sacarfin;
 
-	private System.Boolean timepasivo;
+	private bool timepasivo;
 
-	private System.Single timermedia;
+	private float timermedia;
 
-	private System.Boolean animar_menu;
+	private bool animar_menu;
 
-	public static System.Boolean mostrar_menu;
+	public static bool mostrar_menu;
 
-	public System.Int32 count22;
+	public int count22;
 
-	public System.Single translation;
+	public float translation;
 
-	public System.Boolean mostrarvideo;
+	public bool mostrarvideo;
 
-	private System.Boolean en_evento;
+	private bool en_evento;
 
-	private System.Int32 en_touch_multi;
+	private int en_touch_multi;
 
-	private System.Int32 en_pasivo_multi;
+	private int en_pasivo_multi;
 
-	private System.Int32 evento_time_s;
+	private int evento_time_s;
 
-	private System.Int32 evento_time_m;
+	private int evento_time_m;
 
 	private Ray ray;
 
 	private RaycastHit rayHitInfo;
 
-	private System.String queHeTocado;
+	private string queHeTocado;
 
 	public Touch touch2;
 
@@ -107,13 +107,13 @@ public class input_adapter : MonoBehaviour
 
 	private RaycastHit rayHitInfo3;
 
-	private System.String queHeTocado3;
+	private string queHeTocado3;
 
 	public Soomla.Store.Example.ExampleWindow soomla;
 
-	public static System.Int32 array_id;
+	public static int array_id;
 
-	public static System.Int32 array_id_maletin;
+	public static int array_id_maletin;
 
 	public Mejoras_invest js_invest;
 
@@ -229,7 +229,7 @@ public class input_adapter : MonoBehaviour
 			{
 				dedos = UnityEngine.Input.touchCount;
 			}
-			for (System.Int32 i = 0; i < dedos; i++)
+			for (int i = 0; i < dedos; i++)
 			{
 				if (UnityEngine.Input.GetTouch(i).phase == UnityEngine.TouchPhase.Began)
 				{
@@ -268,7 +268,7 @@ public class input_adapter : MonoBehaviour
 				{
 					dedos = UnityEngine.Input.touchCount;
 				}
-				for (System.Int32 i = 0; i < dedos; i++)
+				for (int i = 0; i < dedos; i++)
 				{
 					if (UnityEngine.Input.GetTouch(i).phase == UnityEngine.TouchPhase.Began)
 					{
@@ -317,7 +317,7 @@ public class input_adapter : MonoBehaviour
 				}
 				sound.sonido(0);
 			}
-			if (BD.WINNER((System.Single)varS.SCORE) && varS.WINNER == 0)
+			if (BD.WINNER((float)varS.SCORE) && varS.WINNER == 0)
 			{
 				varS.WINNER = 1;
 				UnityEngine.Debug.Log("GANAR");
@@ -327,14 +327,14 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public static void marcador(System.Single numero)
+	public static void marcador(float numero)
 	{
 		varS.SCORE += numero;
 	}
 
 	public virtual void mostrarscore()
 	{
-		varS.TX_SCORE = BD.Convertir_numero((System.Single)varS.SCORE, 2);
+		varS.TX_SCORE = BD.Convertir_numero((float)varS.SCORE, 2);
 	}
 
 	public virtual void mostrarmedia()
@@ -354,7 +354,7 @@ public class input_adapter : MonoBehaviour
 				timemostrarbaner = -1;
 			}
 			varS.VALORMEDIO = valor_pass / 2 + valor_clic * 2;
-			System.Single valormedia = default(System.Single);
+			float valormedia = default(float);
 			if (en_pasivo_multi <= 0)
 			{
 				valormedia = valor_pass / (en_pasivo_multi * -1) + media_s * (valor_clic * en_touch_multi);
@@ -438,7 +438,7 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public virtual System.String evento_time_s_f()
+	public virtual string evento_time_s_f()
 	{
 		return evento_time_s >= 10 ? string.Empty + evento_time_s : "0" + evento_time_s;
 	}
@@ -447,13 +447,13 @@ public class input_adapter : MonoBehaviour
 	{
 	}
 
-	public virtual void crearmoneda(System.Single valor, System.String tipo, System.String numero)
+	public virtual void crearmoneda(float valor, string tipo, string numero)
 	{
 		newmoneda = (GameObject)UnityEngine.Object.Instantiate(moneda, pos_in.transform.position, UnityEngine.Quaternion.Euler(0, 0, 0));
 		efecto = (efecto_moneda)newmoneda.GetComponent("efecto_moneda");
 		efecto.valor_clic = valor;
 		efecto.tipo = tipo;
-		System.Int32 level = 0;
+		int level = 0;
 		efecto.VALOR = numero;
 		if (tipo == "ACT")
 		{
@@ -512,7 +512,7 @@ public class input_adapter : MonoBehaviour
 	public virtual System.Collections.IEnumerator mostrar_menu_f()
 	{
 		animar_menu = false;
-		System.Single count = 0;
+		float count = 0;
 		while (count <= 10)
 		{
 			if (mostrar_menu)
@@ -543,14 +543,14 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator media(System.Single valor_clic2)
+	public virtual System.Collections.IEnumerator media(float valor_clic2)
 	{
 		media_s += 1;
 		yield return new UnityEngine.WaitForSeconds(1f);
 		media_s -= 1;
 	}
 
-	public static void marcador_restar(System.Single i)
+	public static void marcador_restar(float i)
 	{
 		varS.SCORE -= i;
 		if (!(varS.SCORE >= 0))
@@ -559,9 +559,9 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public static System.Boolean favores(System.Int32 i)
+	public static bool favores(int i)
 	{
-		System.Boolean final = default(System.Boolean);
+		bool final = default(bool);
 		if (i < 0)
 		{
 			if (varS.ENCHUFE >= i * -1)
@@ -584,7 +584,7 @@ public class input_adapter : MonoBehaviour
 		return final;
 	}
 
-	public virtual void eventotouch(System.Int32 s, System.Int32 multi)
+	public virtual void eventotouch(int s, int multi)
 	{
 		evento_time_s = s;
 		en_evento = true;
@@ -592,7 +592,7 @@ public class input_adapter : MonoBehaviour
 		sound.STATE_SOUND = 2;
 	}
 
-	public virtual void eventopasivo(System.Int32 s, System.Int32 multi)
+	public virtual void eventopasivo(int s, int multi)
 	{
 		evento_time_m = s / 60;
 		evento_time_s = s % 60;
@@ -600,7 +600,7 @@ public class input_adapter : MonoBehaviour
 		en_pasivo_multi = multi;
 	}
 
-	public virtual void timerbanner(System.Int32 time)
+	public virtual void timerbanner(int time)
 	{
 		timemostrarbaner += time;
 		Mio_admob.banner = true;
@@ -668,12 +668,12 @@ public class input_adapter : MonoBehaviour
 		UnityEngine.Object.Instantiate(GO_favores_static, new UnityEngine.Vector3(0, -4.4f, -8), UnityEngine.Quaternion.Euler(0, 0, 0));
 	}
 
-	public static void aumentar_pasivo(System.Single valor)
+	public static void aumentar_pasivo(float valor)
 	{
 		valor_pass += valor;
 	}
 
-	public virtual void accionevento_ok(System.Int32 id)
+	public virtual void accionevento_ok(int id)
 	{
 		UnityEngine.Debug.Log("input_adapter.array_id" + array_id);
 		if (array_id == 1)
@@ -715,7 +715,7 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public virtual void accionevento_no(System.Int32 id)
+	public virtual void accionevento_no(int id)
 	{
 		if (array_id == 1 && favores(-2))
 		{
@@ -810,7 +810,7 @@ public class input_adapter : MonoBehaviour
 					{
 						UnityEngine.PlayerPrefs.SetInt("AVISO_FINAL_NUEVO", 1);
 						UnityEngine.PlayerPrefs.SetInt("FINAL_VIEW", 1);
-						UnityEngine.PlayerPrefs.SetInt("ACABA", (System.Int32)(UnityEngine.PlayerPrefs.GetInt("TIMER") * 0.75f));
+						UnityEngine.PlayerPrefs.SetInt("ACABA", (int)(UnityEngine.PlayerPrefs.GetInt("TIMER") * 0.75f));
 						UnityEngine.Debug.Log("ACABA" + UnityEngine.PlayerPrefs.GetInt("ACABA"));
 						sound.sonido(21);
 						GO_aviso_TEMP = (GameObject)UnityEngine.Object.Instantiate(GO_aviso[2], new UnityEngine.Vector3(7, 0, 0), UnityEngine.Quaternion.Euler(0, 0, 0));
@@ -823,7 +823,7 @@ public class input_adapter : MonoBehaviour
 							UnityEngine.PlayerPrefs.SetInt("AVISO_FINAL_NUEVO", 1);
 							if (UnityEngine.PlayerPrefs.GetInt("TIMER") < UnityEngine.PlayerPrefs.GetInt("ACABA"))
 							{
-								UnityEngine.PlayerPrefs.SetInt("ACABA", (System.Int32)(UnityEngine.PlayerPrefs.GetInt("TIMER") * 0.75f));
+								UnityEngine.PlayerPrefs.SetInt("ACABA", (int)(UnityEngine.PlayerPrefs.GetInt("TIMER") * 0.75f));
 								UnityEngine.PlayerPrefs.SetInt("FINAL_VIEW", UnityEngine.PlayerPrefs.GetInt("FINAL_VIEW") + 1);
 							}
 						}
@@ -997,7 +997,7 @@ public class input_adapter : MonoBehaviour
 			}
 			case "Button_Boli_NEXT":
 			{
-				Mejora_boli.clic((System.Single)varS.SCORE);
+				Mejora_boli.clic((float)varS.SCORE);
 				break;
 			}
 			case "Button_invest_comprar":
@@ -1188,7 +1188,7 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator compra_store(System.Int32 id)
+	public virtual System.Collections.IEnumerator compra_store(int id)
 	{
 		Soomla.Store.Example.ExampleWindow.clinen = id;
 		yield return new UnityEngine.WaitForSeconds(2f);
@@ -1201,7 +1201,7 @@ public class input_adapter : MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator ray_both(System.String STR)
+	public virtual System.Collections.IEnumerator ray_both(string STR)
 	{
 		switch(STR)
 		{
@@ -1313,7 +1313,7 @@ public class input_adapter : MonoBehaviour
 			{
 			case "CLIC_BIEN":
 			{
-				System.Single valortemp = valor_clic * en_touch_multi;
+				float valortemp = valor_clic * en_touch_multi;
 				if (en_touch_multi == 1)
 				{
 					if (varS.TX_N_ACT_TEMP != "0")
