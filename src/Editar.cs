@@ -8,10 +8,10 @@
         count = 0.1f;
         inchar = true;
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         this.transform.position = new UnityEngine.Vector3(-0.23f, -1.44f, -6);
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         count += 0.02F;
         this.transform.position = UnityEngine.Vector3.Lerp(this.transform.position, new UnityEngine.Vector3(0f, 0f, 0f), count);
         scale = UnityEngine.Mathf.Lerp(UnityEngine.Mathf.Lerp(-2, 9, count), 3, count);

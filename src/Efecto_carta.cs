@@ -6,9 +6,9 @@
     }
     static Efecto_carta() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!(count >= 1)) {
             count += 0.045F;

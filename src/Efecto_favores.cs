@@ -8,13 +8,13 @@
     public float random3;
     public Efecto_favores() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         miposs = this.transform.position;
         random = UnityEngine.Random.Range(-0.07F, 0.07F);
         random2 = UnityEngine.Random.Range(0.10F, 0.9F);
         random3 = UnityEngine.Random.Range(-0.06F, 0.06F);
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         count += 0.005F;
         this.transform.localScale = UnityEngine.Vector3.Lerp(this.transform.localScale, new UnityEngine.Vector3(1.40F, 1.40F, 1), (count / 5));
         if (count == random2) random *= -1;

@@ -16,13 +16,13 @@
     }
     static Efecto_maletin() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_09");
         sprites = new SpriteCollection("graficos");
         miposs = this.transform.position;
         ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite("m_0" + nivel + "_01");
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!evento_b) {
             if (abrir) StartCoroutine_Auto(abrir_maletin());

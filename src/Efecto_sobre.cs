@@ -21,7 +21,7 @@
     }
     static Efecto_sobre() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         nivel = UnityEngine.PlayerPrefs.GetInt("ITEMS_07");
         miposs = this.transform.position;
         sprites = new SpriteCollection("graficos");
@@ -36,7 +36,7 @@
             sonado = false;
         }
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         if (varS.WINNER != 0) UnityEngine.Object.Destroy(this.gameObject);
         if (!evento_b) {
             if (abrir) abrir_sobre();

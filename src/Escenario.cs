@@ -37,7 +37,7 @@
         if (varS.ITEMS_11 != 0) ((UnityEngine.SpriteRenderer)objetos[10].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite(varS.ITEMS_11.ToString("D2") + "_11");
         if (varS.ITEMS_12 != 0) ((UnityEngine.SpriteRenderer)objetos[11].GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = sprites.GetSprite(varS.ITEMS_12.ToString("D2") + "_12");
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         if (reset) {
             int i = 1;
             while (i<13) {
@@ -64,7 +64,7 @@
     public static void  resetall(){
         reset = true;
     }
-    public virtual new void animar(){
+    public virtual void animar(){
         timeranimar += UnityEngine.Time.deltaTime;
         if (timeranimar >= 0.3F) {
             count++;

@@ -7,10 +7,10 @@
     public float fondo;
     public Evento_enchufes() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         abrir_enchufes = true;
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         if (abrir_enchufes) StartCoroutine_Auto(detonar_enchufes());
         if (enchufes_in) {
             ran = UnityEngine.Random.Range(-2, -4);

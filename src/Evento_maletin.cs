@@ -6,10 +6,10 @@
     public mio_unityads unityads;
     public Evento_maletin() {
     }
-    public virtual new void Start(){
+    public virtual void Start(){
         abrir_maletin = true;
     }
-    public virtual new void Update(){
+    public virtual void Update(){
         UnityEngine.Debug.Log("abrir_maletin" + abrir_maletin);
         if (abrir_maletin) StartCoroutine_Auto(detonar_maletin());
         if (maletin_in) {
