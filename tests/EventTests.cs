@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16 to 19: envelopes and their cards, briefcases and ads, plugs, the final event. The seeds pick
+/// <summary>Envelopes and their cards, briefcases and ads, plugs, the final event. The seeds pick
 /// what an envelope holds: 1 coins, 2 a contract card, 4 an investment card, 5 a fine, 7 an audit.</summary>
 public class EventTests
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 6, 15, 21 and 22 of the game, run from the start through the scenes that host/ builds.</summary>
+/// <summary>The save, signing, passive income, the HUD, the menu, challenges, sound and the character editor, run from the start through the scenes that host/ builds.</summary>
 public class GameTests
 {
 	[Fact]

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7 to 14: the menu's screens, from the start, on a save that the test makes.</summary>
+/// <summary>The menu's screens, from the start, on a save that the test makes.</summary>
 public class MenuTests
 {
 	static string ErrorsSince(int at) { return string.Concat(Play.Log.Substring(at).Split('\n').Where(l => l.Contains("sfx error"))); }

@@ -80,7 +80,6 @@ public static class Play
 
 	public static string TempPrefs()
 	{
-		var path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
-		return path;
+		return Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 	}
 }

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 20: top_php's posts reach the ranking server, here a loopback listener that the proxy setting points at.</summary>
+/// <summary>top_php's posts reach the ranking server, here a loopback listener that the proxy setting points at.</summary>
 public class RankingTests
 {
 	[Fact]

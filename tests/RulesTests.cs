@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules in BD that the jobs rest on.</summary>
+/// <summary>The rules in BD that the game rests on.</summary>
 public class RulesTests
 {
 	public RulesTests() { Play.Start(); }
