@@ -435,7 +435,7 @@ public class BD : MonoBehaviour {
 		return (string)Idiomas[id];
 	}
 	
-	public static void changebonus(bool boo){
+	public static void changebonus(bool recalcular){
 		varS.BONUS=PlayerPrefs.GetInt("ITEMS_11")*5;
 		varS.BONUS+=PlayerPrefs.GetInt("ITEMS_12")*5;
 		varS.BONUS+=PlayerPrefs.GetInt("ITEMS_13")*5;
@@ -443,7 +443,7 @@ public class BD : MonoBehaviour {
 		
 		varS.M_BONUS= UnityBuiltins.parseFloat(varS.BONUS)/100+1;
 		
-		if (boo){
+		if (recalcular){
 			varS.TX_N_ACT="0";
 			varS.TX_N_ACT_TEMP="0";
 			Mejora_boli.nivel_old=-1;
