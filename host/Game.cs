@@ -40,7 +40,7 @@ public static class Game
 				}
 				break;
 			case "show":
-				return (words.Length == 1 ? Screen() : Tree(words)).Replace("\0", "");
+				return words.Length == 1 ? Screen() : Tree(words);
 			case "quit":
 				Application.Quit();
 				return "";

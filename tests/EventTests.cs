@@ -103,6 +103,7 @@ public class EventTests
 		Play.Do("tap button_ok", "wait 4");
 		Assert.Equal(1000 - 35 * 2.1, varS.SCORE, 1);
 		Assert.Contains("texto_resta: -73.50", Play.Show("particulas_out"));
+		Assert.Single(Play.Log.Split('\n'), l => l.StartsWith("[audio] sfx multa"));
 		WaitFor("sobre(Clone)", 15);
 		Play.NoException();
 	}

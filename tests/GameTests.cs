@@ -112,7 +112,11 @@ public class GameTests
 		Play.English();
 		Assert.Contains("texto_27: WELCOME!", Play.Do("show"));
 		for (int i = 0; i < 50; i++) Play.Do("tap CLIC_BIEN");
-		Play.Do("wait 1");
+		var coin = Particulas.efecto;
+		Assert.Equal(3, coin.nivel);
+		var left = 0f;
+		for (int i = 0; i < 150 && coin.gameObject != null; i++, Engine.Frame()) left = System.Math.Min(left, coin.transform.position.x);
+		Assert.Equal(0f, left, 1);
 		Assert.Equal(2, PlayerPrefs.GetInt("LOGROS"));
 		Assert.True(varS.SCORE > 50 * 1.05f);
 		var screen = Play.Do("show");
@@ -130,7 +134,7 @@ public class GameTests
 	{
 		Play.English();
 		Play.Do("tap boton_aviso_logro", "wait 3");
-		Assert.Contains("[audio] sound plays musica_juego_2 volume 0.6 from 0.0 s", Play.Log);
+		Assert.Contains("[audio] sound plays musica_juego_2 volume 0.3 from 0.0 s", Play.Log);
 		Play.Do("tap Button_menu", "wait 1");
 		Assert.Contains("[audio] sound plays musica_menu volume 0.6", Play.Log);
 		Play.Do("tap boton_aviso_consejo", "tap Button_salir_menu", "wait 1");

@@ -48,7 +48,7 @@ public static class Play
 	public static void English(string prefs = null, int seed = 1)
 	{
 		Start("Loading", prefs, seed);
-		Do("tap BANDERA_EN", "wait 1");
+		Do("tap BANDERA_EN", "wait 1.2");
 	}
 
 	/// <summary>A save made by a first start, changed by the test, then a new start on it; the menu's advice is already seen.</summary>

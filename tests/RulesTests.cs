@@ -30,7 +30,7 @@ public class RulesTests
 		Assert.Equal("1.50 k", BD.Convertir_numero(1500, 0));
 		Assert.Equal("2.50 M", BD.Convertir_numero(2500000, 0));
 		Assert.Equal("-3.00 k", BD.Convertir_numero(-3000, 0));
-		Assert.StartsWith("0.50 ", BD.Convertir_numero(0.5f, 0));
+		Assert.Equal("0.50 ", BD.Convertir_numero(0.5f, 0));
 	}
 
 	[Fact]

@@ -92,7 +92,6 @@ public class particulas_out : MonoBehaviour
 		count = 0;
 		Debug.Log("Encender");
 		emitir_out = true;
-		sound.sonido(18);
 	}
 
 	public static void subirmarcado(float valor, int nivel)

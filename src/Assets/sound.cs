@@ -88,7 +88,7 @@ public class sound : MonoBehaviour
 				int num = STATE_SOUND;
 				if (num == 1)
 				{
-					if (count % 3 == 1)
+					if ((entiempo != 0 ? count : count + 1) % 3 == 1)
 					{
 						audio.volume = 0.3f;
 					}
@@ -98,8 +98,8 @@ public class sound : MonoBehaviour
 					}
 					if (entiempo != 0)
 					{
-						audio.time = entiempo;
 						audio.clip = musica[count % 3];
+						audio.time = entiempo;
 						audio.Play();
 						entiempo = 0;
 					}

@@ -1101,7 +1101,7 @@ public  void SAVE_BD(){
 		
 		
 		float num;
-		char car = default(char);
+		string car = "";
 		
 		
 		
@@ -1113,7 +1113,7 @@ public  void SAVE_BD(){
 			if(num < 0)
 				num = 0;
 			if(num >= 1)
-				car = "kMGTPEZYXWQ"[(int)(num-1)];
+				car = "kMGTPEZYXWQ".Substring((int)(num-1), 1);
 			s = (n/ Mathf.Pow(1000, num)).ToString("n2")+" "+car;
 		}
 		

@@ -45,6 +45,7 @@ public class anim_sombrero : MonoBehaviour
 			}
 			this.sombrero = PlayerPrefs.GetInt("ITEMS_13");
 			((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = sprites.GetSprite("sombrero_" + this.sombrero.ToString("D2") + "_01");
+			this.id1_B = 0;
 		}
 		if (this.sombrero == 0)
 		{

@@ -32,7 +32,7 @@ public class Loading : MonoBehaviour
 	}
 	public void Update () 
 	{
-		if(cargarjuego) StartCoroutine_Auto(cerrar());
+		if(cargarjuego) { cargarjuego=false; StartCoroutine_Auto(cerrar()); }
 		if(Input.GetMouseButtonDown(0)) 
 		{
 			ray = Camera.main.ScreenPointToRay (Input.mousePosition);

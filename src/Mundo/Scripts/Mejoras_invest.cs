@@ -318,7 +318,7 @@ public class Particulas : MonoBehaviour
 		sound.sonido(7);
 		for (int indice = 0; indice < i * 10; indice++) UnityEngine.Object.Instantiate(Particulas.MONEDACA_S, new Vector3(0, 0, -13), Quaternion.Euler(0, 0, 0));
 		if (sube == 0) sube = 10;
-		Particulas.subirmarcado(sube, (int) Mathf.Ceil(i / 4));
+		Particulas.subirmarcado(sube, (int) Mathf.Ceil(i / 4f));
 	}
 
 	public static void subirmarcado(float valor, int nivel)

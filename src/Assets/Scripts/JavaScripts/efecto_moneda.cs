@@ -250,7 +250,7 @@ public class efecto_moneda : MonoBehaviour
             {
                 {
                     Vector3 position = transform.position;
-                    position.x = Mathf.Lerp(transform.position.x - 0.1f, transform.position.x + 0.1f, Mathf.PingPong(Time.time * (random3 * 10), 0.2f) / 0.2f);
+                    position.x = Mathf.Lerp(transform.position.x - 0.1f, transform.position.x + 0.1f, Mathf.PingPong(Time.time * (random3 * 10) + 0.1f, 0.2f) / 0.2f);
                     transform.position = position;
                 }
             }
