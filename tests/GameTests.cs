@@ -115,7 +115,11 @@ public class GameTests
 		var coin = Particulas.efecto;
 		Assert.Equal(3, coin.nivel);
 		var left = 0f;
-		for (int i = 0; i < 150 && coin.gameObject != null; i++, Engine.Frame()) left = System.Math.Min(left, coin.transform.position.x);
+		for (int i = 0; i < 150 && coin.gameObject != null; i++)
+		{
+			left = System.Math.Min(left, coin.transform.position.x);
+			Engine.Frame();
+		}
 		Assert.Equal(0f, left, 1);
 		Assert.Equal(2, PlayerPrefs.GetInt("LOGROS"));
 		Assert.True(varS.SCORE > 50 * 1.05f);

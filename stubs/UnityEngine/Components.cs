@@ -80,9 +80,9 @@ namespace UnityEngine
 	/// <summary>Keeps clip, playing, volume and time; a clip plays until it is stopped, its time running with game time.</summary>
 	public class AudioSource : Behaviour
 	{
-		AudioClip playing;
+		AudioClip current;
 		/// <summary>A new clip starts from its beginning: it takes the time back to 0.</summary>
-		public AudioClip clip { get { return playing; } set { playing = value; time = 0; } }
+		public AudioClip clip { get { return current; } set { current = value; time = 0; } }
 		public float volume = 1;
 		float timeAt, startedAt;
 		public float time
